@@ -1,5 +1,5 @@
 using System;
-using ELVIRIA_Location_Zenreza;
+using AGN_Location_Zenreza;
 using System.Collections.Generic;
 using System.Drawing;
 
@@ -254,7 +254,7 @@ namespace QuareLor
         public List<PointF> Get_list_Tiles_in()
         {
             List<Coordinates> Latitudes = new List<Coordinates>();
-            ELVIRIA_location Loc_minX_MinY = new ELVIRIA_location(new Coordinates(geo_A.Y, "Latitude"), new Coordinates(geo_A.X, "Longitude"));
+            AGN_location Loc_minX_MinY = new AGN_location(new Coordinates(geo_A.Y, "Latitude"), new Coordinates(geo_A.X, "Longitude"));
             PointF P = new PointF((float)Loc_minX_MinY.GetCentre_longitude().Decimal, (float)Loc_minX_MinY.GetCentre_latitude().Decimal);
             PointF Tile = new PointF();
             Tile.X = P.X;
@@ -278,7 +278,7 @@ namespace QuareLor
         public List<PointD> Get_list_Tiles_inD()
         {
             List<Coordinates> Latitudes = new List<Coordinates>();
-            ELVIRIA_location Loc_minX_MinY = new ELVIRIA_location(new Coordinates(geo_A.Y, "Latitude"), new Coordinates(geo_A.X, "Longitude"));
+            AGN_location Loc_minX_MinY = new AGN_location(new Coordinates(geo_A.Y, "Latitude"), new Coordinates(geo_A.X, "Longitude"));
             PointF P = new PointF((float)Loc_minX_MinY.GetCentre_longitude().Decimal, (float)Loc_minX_MinY.GetCentre_latitude().Decimal);
             PointF Tile = new PointF();
             Tile.X = P.X;

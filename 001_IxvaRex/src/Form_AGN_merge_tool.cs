@@ -338,7 +338,7 @@ namespace IxvaRex
 
 		}
 
-		private List<Placemark>[] Get_ListPlacemark_from_AGN_AABBOXD(List<AGN_AABBoxD> list_Box, List<string> nom_dalles)
+		private List<Placemark>[] Get_ListPlacemark_from_AGN_AABBOXD(List<ELVIRIA_AABBoxD> list_Box, List<string> nom_dalles)
 		{
 			List<Placemark> listPlaceMark_1 = new List<Placemark>();
 			List<Placemark> listPlaceMark_2 = new List<Placemark>();
@@ -551,7 +551,7 @@ namespace IxvaRex
 
 		}
 
-		private void Create_KML_map_from_BGL(List<AGN_AABBoxD> list_box, List<string> list_noms_dalles)
+		private void Create_KML_map_from_BGL(List<ELVIRIA_AABBoxD> list_box, List<string> list_noms_dalles)
 		{
 			List<Style> list_style = Get_List_Style();
 

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using System.Windows;
-using ELVIRIA_Location_Zenreza;
+using AGN_Location_Zenreza;
 
 namespace QuareLor
 {

@@ -1071,7 +1071,7 @@ namespace IxvaRex
 
 
 
-        void Dessine2graph_AABB(QuareLor.AGN_AABBox AABB_en_cours, Graphics obj_graph, int pictb_resolution, Color color_perso)
+        void Dessine2graph_AABB(QuareLor.ELVIRIA_AABBox AABB_en_cours, Graphics obj_graph, int pictb_resolution, Color color_perso)
         {
             int picb_resolution1 = pictb_resolution;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Windows;
-using ELVIRIA_Location_Zenreza;
+using AGN_Location_Zenreza;
 using System.Drawing;
 using System.Collections.Generic;
 

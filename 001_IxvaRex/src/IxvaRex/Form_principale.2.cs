@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using Zenreza.File;
 using QuareLor;
 using ELVIRIA_Autogen_v1;
-using ELVIRIA_Location_Zenreza;
+using AGN_Location_Zenreza;
 using ELVIRIA_zenreza_tif_maker;
 using System.Drawing.Imaging;
 using System.Text.RegularExpressions;
@@ -534,17 +534,17 @@ namespace IxvaRex
             if (tabCtrl_principale.SelectedIndex == 0 && chkListB_Fichiers_Conv.SelectedItem != null)
             {                
                 string nom_fichier = chkListB_Fichiers_Conv.SelectedItem.ToString();
-                ELVIRIA_location loc_courant = new ELVIRIA_location(nom_fichier);
-                ELVIRIA_location loc_new = new ELVIRIA_location(nom_fichier);
+                AGN_location loc_courant = new AGN_location(nom_fichier);
+                AGN_location loc_new = new AGN_location(nom_fichier);
 
                 if (e.KeyCode == Keys.NumPad8)
-                    loc_new = new ELVIRIA_location(loc_courant.GetCentre_latitude().Decimal + cote_Lat, loc_courant.GetCentre_longitude().Decimal);
+                    loc_new = new AGN_location(loc_courant.GetCentre_latitude().Decimal + cote_Lat, loc_courant.GetCentre_longitude().Decimal);
                 if (e.KeyCode == Keys.NumPad2)
-                    loc_new = new ELVIRIA_location(loc_courant.GetCentre_latitude().Decimal - cote_Lat, loc_courant.GetCentre_longitude().Decimal);
+                    loc_new = new AGN_location(loc_courant.GetCentre_latitude().Decimal - cote_Lat, loc_courant.GetCentre_longitude().Decimal);
                 if (e.KeyCode == Keys.NumPad4)
-                    loc_new = new ELVIRIA_location(loc_courant.GetCentre_latitude().Decimal, loc_courant.GetCentre_longitude().Decimal - cote_Long);
+                    loc_new = new AGN_location(loc_courant.GetCentre_latitude().Decimal, loc_courant.GetCentre_longitude().Decimal - cote_Long);
                 if (e.KeyCode == Keys.NumPad6)
-                    loc_new = new ELVIRIA_location(loc_courant.GetCentre_latitude().Decimal, loc_courant.GetCentre_longitude().Decimal + cote_Long);
+                    loc_new = new AGN_location(loc_courant.GetCentre_latitude().Decimal, loc_courant.GetCentre_longitude().Decimal + cote_Long);
 
                 for (int i = 0; i < chkListB_Fichiers_Conv.Items.Count; i++)
                 {
@@ -556,16 +556,16 @@ namespace IxvaRex
             if (tabCtrl_principale.SelectedIndex == 1 && chkListB_Fichiers_Mixage.SelectedItem != null)
             {
                 string nom_fichier = chkListB_Fichiers_Mixage.SelectedItem.ToString();
-                ELVIRIA_location loc_courant = new ELVIRIA_location(nom_fichier);
-                ELVIRIA_location loc_new = new ELVIRIA_location(nom_fichier);
+                AGN_location loc_courant = new AGN_location(nom_fichier);
+                AGN_location loc_new = new AGN_location(nom_fichier);
                 if (e.KeyCode == Keys.NumPad8)
-                    loc_new = new ELVIRIA_location(loc_courant.GetCentre_latitude().Decimal + cote_Lat, loc_courant.GetCentre_longitude().Decimal);
+                    loc_new = new AGN_location(loc_courant.GetCentre_latitude().Decimal + cote_Lat, loc_courant.GetCentre_longitude().Decimal);
                 if (e.KeyCode == Keys.NumPad2)
-                    loc_new = new ELVIRIA_location(loc_courant.GetCentre_latitude().Decimal - cote_Lat, loc_courant.GetCentre_longitude().Decimal);
+                    loc_new = new AGN_location(loc_courant.GetCentre_latitude().Decimal - cote_Lat, loc_courant.GetCentre_longitude().Decimal);
                 if (e.KeyCode == Keys.NumPad4)
-                    loc_new = new ELVIRIA_location(loc_courant.GetCentre_latitude().Decimal, loc_courant.GetCentre_longitude().Decimal - cote_Long);
+                    loc_new = new AGN_location(loc_courant.GetCentre_latitude().Decimal, loc_courant.GetCentre_longitude().Decimal - cote_Long);
                 if (e.KeyCode == Keys.NumPad6)
-                    loc_new = new ELVIRIA_location(loc_courant.GetCentre_latitude().Decimal, loc_courant.GetCentre_longitude().Decimal + cote_Long);
+                    loc_new = new AGN_location(loc_courant.GetCentre_latitude().Decimal, loc_courant.GetCentre_longitude().Decimal + cote_Long);
 
                 for (int i = 0; i < chkListB_Fichiers_Mixage.Items.Count; i++)
                 {
@@ -696,7 +696,7 @@ namespace IxvaRex
                 for (int i = 0; i < chkListB_Fichiers_Conv.Items.Count;i++ )
                 {
                     string nom=chkListB_Fichiers_Conv.Items[i].ToString();
-                    ELVIRIA_location loctest = new ELVIRIA_location(nom);
+                    AGN_location loctest = new AGN_location(nom);
                     double lat = loctest.GetCentre_latitude().Decimal;
                     double longitude = loctest.GetCentre_longitude().Decimal;
                     PointD point = new PointD(longitude, lat);
@@ -724,7 +724,7 @@ namespace IxvaRex
                 for (int i = 0; i < chkListB_Fichiers_Conv.Items.Count;i++ )
                 {
                     string nom=chkListB_Fichiers_Conv.Items[i].ToString();
-                    ELVIRIA_location loctest = new ELVIRIA_location(nom);
+                    AGN_location loctest = new AGN_location(nom);
                     double lat = loctest.GetCentre_latitude().Decimal;
                     double longitude = loctest.GetCentre_longitude().Decimal;
                     PointD point = new PointD(longitude, lat);

@@ -32,13 +32,13 @@ namespace QuareLor
             this.C = C;
             this.D = D;
             this.AABB = Get_AABBox();
-            geo_AABB = new AGN_AABBox();
+            geo_AABB = new ELVIRIA_AABBox();
         }
         public PointF A { get; set; }
         public PointF B { get; set; }
         public PointF C { get; set; }
         public PointF D { get; set; }
-        public AGN_AABBox AABB
+        public ELVIRIA_AABBox AABB
         {
             get; set;
         }
@@ -47,11 +47,11 @@ namespace QuareLor
         public PointF geo_B { get; set; }
         public PointF geo_C { get; set; }
         public PointF geo_D { get; set; }
-        public AGN_AABBox geo_AABB { get; set; }
+        public ELVIRIA_AABBox geo_AABB { get; set; }
         public PointF A_vect { get; set; }
         public PointF B_vect { get; set; }
         public Vector AB { get; set; }             //vecteur entre A et B en latitude longitude
-        private AGN_AABBox Get_AABBox()
+        private ELVIRIA_AABBox Get_AABBox()
         {
             PointF a = new PointF(),b = new PointF();
 
@@ -81,7 +81,7 @@ namespace QuareLor
             anExtraCornerBB2.X = a.X;
             anExtraCornerBB2.Y = b.Y;
 
-            return new AGN_AABBox(a, anExtraCornerBB1, b, anExtraCornerBB2, "normal");
+            return new ELVIRIA_AABBox(a, anExtraCornerBB1, b, anExtraCornerBB2, "normal");
         }
         public bool Contain_Point(PointF _point)
         {
@@ -164,13 +164,13 @@ namespace QuareLor
             this.C = C;
             this.D = D;
             this.AABB = Get_AABBox();
-            geo_AABB = new AGN_AABBoxD();
+            geo_AABB = new ELVIRIA_AABBoxD();
         }
         public PointD A { get; set; }
         public PointD B { get; set; }
         public PointD C { get; set; }
         public PointD D { get; set; }
-        public AGN_AABBoxD AABB
+        public ELVIRIA_AABBoxD AABB
         {
             get; set;
         }
@@ -179,11 +179,11 @@ namespace QuareLor
         public PointD geo_B { get; set; }
         public PointD geo_C { get; set; }
         public PointD geo_D { get; set; }
-        public AGN_AABBoxD geo_AABB { get; set; }
+        public ELVIRIA_AABBoxD geo_AABB { get; set; }
         public PointD A_vect { get; set; }
         public PointD B_vect { get; set; }
         public Vector AB { get; set; }             //vecteur entre A et B en latitude longitude
-        private AGN_AABBoxD Get_AABBox()
+        private ELVIRIA_AABBoxD Get_AABBox()
         {
             PointD a = new PointD(), b = new PointD();
 
@@ -213,7 +213,7 @@ namespace QuareLor
             anExtraCornerBB2.X = a.X;
             anExtraCornerBB2.Y = b.Y;
 
-            return new AGN_AABBoxD(a, anExtraCornerBB1, b, anExtraCornerBB2, "normal");
+            return new ELVIRIA_AABBoxD(a, anExtraCornerBB1, b, anExtraCornerBB2, "normal");
         }
         public bool Contain_Point(PointD _point)
         {

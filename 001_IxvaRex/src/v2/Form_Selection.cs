@@ -1,4 +1,4 @@
-using ELVIRIA_Location_Zenreza;
+using AGN_Location_Zenreza;
 using QuareLor;
 using System;
 using System.Collections.Generic;
@@ -202,9 +202,9 @@ namespace IxvaRex
 				foreach (PointF p in my_Pointlist)
 				{
 
-					ELVIRIA_location my_loc;
+					AGN_location my_loc;
 					string num_dalle;
-					my_loc = new ELVIRIA_location(new Coordinates((double)p.Y, "Latitude"), new Coordinates((double)p.X, "Longitude"));
+					my_loc = new AGN_location(new Coordinates((double)p.Y, "Latitude"), new Coordinates((double)p.X, "Longitude"));
 					num_dalle = my_loc.numDalletostring();
 					list_my_dalles.Add(num_dalle);
 
@@ -579,9 +579,9 @@ namespace IxvaRex
 			foreach (PointF p in my_Pointlist)
 			{
 
-				ELVIRIA_location my_loc;
+				AGN_location my_loc;
 				string num_dalle;
-				my_loc = new ELVIRIA_location(new Coordinates(p.Y, "Latitude"), new Coordinates(p.X, "Longitude"));
+				my_loc = new AGN_location(new Coordinates(p.Y, "Latitude"), new Coordinates(p.X, "Longitude"));
 				num_dalle = my_loc.numDalletostring();
 				list_my_dalles.Add(num_dalle);
 

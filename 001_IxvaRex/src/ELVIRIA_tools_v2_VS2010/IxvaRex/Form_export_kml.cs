@@ -278,10 +278,10 @@ namespace IxvaRex
             v_0 = double.Parse(v_0s, CultureInfo.InvariantCulture);
 
 
-            ELVIRIA_Location_Zenreza.Coordinates longminimale = new ELVIRIA_Location_Zenreza.Coordinates(t_3, u_3, v_3, "latitude", s_3);
-            ELVIRIA_Location_Zenreza.Coordinates latmaximale = new ELVIRIA_Location_Zenreza.Coordinates(t_1, u_1, v_1, "longitude", s_1);
-            ELVIRIA_Location_Zenreza.Coordinates latminimale = new ELVIRIA_Location_Zenreza.Coordinates(t_2, u_2, v_2, "latitude", s_2);
-            ELVIRIA_Location_Zenreza.Coordinates longmaximale = new ELVIRIA_Location_Zenreza.Coordinates(t_0, u_0, v_0, "longitude", s_0);
+            AGN_Location_Zenreza.Coordinates longminimale = new AGN_Location_Zenreza.Coordinates(t_3, u_3, v_3, "latitude", s_3);
+            AGN_Location_Zenreza.Coordinates latmaximale = new AGN_Location_Zenreza.Coordinates(t_1, u_1, v_1, "longitude", s_1);
+            AGN_Location_Zenreza.Coordinates latminimale = new AGN_Location_Zenreza.Coordinates(t_2, u_2, v_2, "latitude", s_2);
+            AGN_Location_Zenreza.Coordinates longmaximale = new AGN_Location_Zenreza.Coordinates(t_0, u_0, v_0, "longitude", s_0);
 
             QuareLor.PointD point1 = new QuareLor.PointD(latmaximale.Decimal, longminimale.Decimal);
             QuareLor.PointD point2 = new QuareLor.PointD(longmaximale.Decimal, latminimale.Decimal);
@@ -308,20 +308,20 @@ namespace IxvaRex
         //----------------------------------------------------------------- Export KML ---------------------------------
 
  
-        private List<KML_Zenreza.Placemark>[] Get_ListPlacemark_from_AGNobject(List<ELVIRIA_Location_Zenreza.ELVIRIA_location> list_AGNobj)
+        private List<KML_Zenreza.Placemark>[] Get_ListPlacemark_from_AGNobject(List<AGN_Location_Zenreza.AGN_location> list_AGNobj)
         {
 
             List<KML_Zenreza.Placemark> list_Placemark = new List<KML_Zenreza.Placemark>();
             List<KML_Zenreza.Placemark> list_Placemark2 = new List<KML_Zenreza.Placemark>();
             List<KML_Zenreza.Placemark>[] arraylist_Placemark = new List<KML_Zenreza.Placemark>[2];
 
-            foreach (ELVIRIA_Location_Zenreza.ELVIRIA_location ELVIRIA_obj in list_AGNobj)
+            foreach (AGN_Location_Zenreza.AGN_location ELVIRIA_obj in list_AGNobj)
             {
                 this.Refresh();
                 List<KML_Zenreza.Kml_point> liste_point = new List<KML_Zenreza.Kml_point>();
-                List<ELVIRIA_Location_Zenreza.Point_coordonnees> vector_point = new List<ELVIRIA_Location_Zenreza.Point_coordonnees>();
+                List<AGN_Location_Zenreza.Point_coordonnees> vector_point = new List<AGN_Location_Zenreza.Point_coordonnees>();
                 vector_point = ELVIRIA_obj.GetListPoints_poly();
-                foreach (ELVIRIA_Location_Zenreza.Point_coordonnees pts in vector_point)
+                foreach (AGN_Location_Zenreza.Point_coordonnees pts in vector_point)
                 {
                     KML_Zenreza.Kml_point point = new KML_Zenreza.Kml_point(pts.Longitude.Decimal, pts.Latitude.Decimal, 0.000000);
                     liste_point.Add(point);

@@ -533,7 +533,7 @@ namespace IxvaRex
             QuareLor.PointD pt_min = new QuareLor.PointD(long_1.Decimal, lat_1.Decimal);
             QuareLor.PointD pt_max = new QuareLor.PointD(long_2.Decimal, lat_2.Decimal);
 
-            QuareLor.AGN_AABBox AABBox_fichier = new QuareLor.AGN_AABBox(long_2.Decimal, lat_1.Decimal, long_1.Decimal, lat_2.Decimal, "geo");
+            QuareLor.ELVIRIA_AABBox AABBox_fichier = new QuareLor.ELVIRIA_AABBox(long_2.Decimal, lat_1.Decimal, long_1.Decimal, lat_2.Decimal, "geo");
 
             List<System.Drawing.PointF> liste_ptF = AABBox_fichier.Get_list_Tiles_in();
 
@@ -589,7 +589,7 @@ namespace IxvaRex
             return path_retour;
         }
 
-        public QuareLor.AGN_AABBoxD FVFRBGL2AABBOX(string FVFRfilename)
+        public QuareLor.ELVIRIA_AABBoxD FVFRBGL2AABBOX(string FVFRfilename)
         {
             double Long_Tile, Lat_Tile;
             Long_Tile = 32 * cote_Long;
@@ -668,7 +668,7 @@ namespace IxvaRex
                 Tile_Lat_max = Tile_Lat_origine - cote_Lat_Subtile;
             }
 
-            QuareLor.AGN_AABBoxD agn_AABB2 = new QuareLor.AGN_AABBoxD(Tile_Long_min, Tile_Long_max, Tile_Lat_min, Tile_Lat_max, "geo");
+            QuareLor.ELVIRIA_AABBoxD agn_AABB2 = new QuareLor.ELVIRIA_AABBoxD(Tile_Long_min, Tile_Long_max, Tile_Lat_min, Tile_Lat_max, "geo");
 
             return agn_AABB2;
 

@@ -768,7 +768,7 @@ namespace QuareLor
                     MaxY = point.Y;
                 }
             }
-            geo_AABB = new AGN_AABBox(new PointF(MinX, MaxY), new PointF(MaxX, MaxY), new PointF(MaxX, MinY), new PointF(MinX, MinY), "geo");
+            geo_AABB = new ELVIRIA_AABBox(new PointF(MinX, MaxY), new PointF(MaxX, MaxY), new PointF(MaxX, MinY), new PointF(MinX, MinY), "geo");
         }
 
         private void Get_AABBox()
@@ -797,13 +797,13 @@ namespace QuareLor
                     MaxY = point.Y;
                 }
             }
-            AABB = new AGN_AABBox(new PointF(MinX, MaxY), new PointF(MaxX, MaxY), new PointF(MaxX, MinY), new PointF(MinX, MinY), "normal");
+            AABB = new ELVIRIA_AABBox(new PointF(MinX, MaxY), new PointF(MaxX, MaxY), new PointF(MaxX, MinY), new PointF(MinX, MinY), "normal");
         }
 
         public PointF[] Points { get; set; }
         public PointF[] Geo_Points { get; set; }
-        public AGN_AABBox AABB { get; set; }
-        public AGN_AABBox geo_AABB { get; set; }
+        public ELVIRIA_AABBox AABB { get; set; }
+        public ELVIRIA_AABBox geo_AABB { get; set; }
         public int Count { get; set; }
 
         private int intersect_segment(PointF A, PointF B, PointF I, PointF P)
