@@ -11,7 +11,6 @@ using System.Diagnostics;                               // traitement des proces
 using System.Xml;                                       // Utilisation fichier XML via XmlDocument
 using System.Xml.Xsl;                                   // Utilisation fichier transformation XSLT
 
-using ObjectModel3D;
 
 using QuareLor;
 

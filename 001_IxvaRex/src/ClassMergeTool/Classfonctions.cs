@@ -6,9 +6,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Windows.Media.Media3D;
 using QuareLor;
-using TargaImage;
 using ClipperLib;
 
 

@@ -9,9 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Zenreza.File;
 using QuareLor;
-using ELVIRIA_Autogen_v1;
 using AGN_Location_Zenreza;
-using ELVIRIA_zenreza_tif_maker;
 using System.Drawing.Imaging;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
@@ -668,7 +666,7 @@ namespace IxvaRex
             if (chkListB_Fichiers_Conv.CheckedItems.Count > 0)
             {
                 chkListB_Fichiers_Conv.Items.Clear();
-                foreach (ELVIRIA_par_dossier fichier in list_Fichiers_ELVIRIA_en_cours)
+                foreach (AGN_par_dossier fichier in list_Fichiers_AGN_en_cours)
                 {
                     chkListB_Fichiers_Conv.Items.Add(fichier.Nom_Court);
                 }
@@ -763,7 +761,7 @@ namespace IxvaRex
             if (chkListB_Fichiers_Conv.CheckedItems.Count > 0)
             {
                 chkListB_Fichiers_Conv.Items.Clear();
-                foreach (ELVIRIA_par_dossier fichier in list_Fichiers_ELVIRIA_en_cours)
+                foreach (AGN_par_dossier fichier in list_Fichiers_AGN_en_cours)
                 {
                     chkListB_Fichiers_Conv.Items.Add(fichier.Nom_Court);
                 }
@@ -799,7 +797,7 @@ namespace IxvaRex
             if (chkListB_Fichiers_Conv.CheckedItems.Count > 0)
             {
                 chkListB_Fichiers_Conv.Items.Clear();
-                foreach (ELVIRIA_par_dossier fichier in list_Fichiers_ELVIRIA_en_cours)
+                foreach (AGN_par_dossier fichier in list_Fichiers_AGN_en_cours)
                 {
                     chkListB_Fichiers_Conv.Items.Add(fichier.Nom_Court);
                 }
@@ -833,7 +831,7 @@ namespace IxvaRex
             if (chkListB_Fichiers_Conv.CheckedItems.Count > 0)
             {
                 chkListB_Fichiers_Conv.Items.Clear();
-                foreach (ELVIRIA_par_dossier fichier in list_Fichiers_ELVIRIA_en_cours)
+                foreach (AGN_par_dossier fichier in list_Fichiers_AGN_en_cours)
                 {
                     chkListB_Fichiers_Conv.Items.Add(fichier.Nom_Court);
                 }

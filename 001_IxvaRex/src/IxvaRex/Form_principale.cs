@@ -9,13 +9,11 @@ using System.Threading;
 using System.Drawing.Imaging;
 using System.Globalization;
 
-using Autogen;
+using EvviRex.Autogen;
 using SharpKml;
 using SharpKml.Base;
 using SharpKml.Dom;
 using SharpKml.Engine;
-using GetGUID;
-using Autogen_Groupement.Helpers;
 using IxvaRex;
 
 
@@ -83,61 +81,6 @@ namespace IxvaRex
 
         #region Structures
 
-        // structure utilisée pour garder en mémoire les GUID par couple nom + GUID
-        public struct Autogen_GUID
-        {
-            public string _nom;
-            public string _guid;
-        }
-
-        //structure pour garder les couleurs des fichiers selectionnés par couleur;
-        public struct GUID_color
-        {
-            public string GUID;
-            public string couleur;
-
-            // lecture du fichier
-            public void FromFile(string filepath)
-            {
-                List<string[]>  cfg = new List<string[]>();
-
-                    cfg = insert_Header(filepath);
-
-                    string[] entetes = {"VERSION", "GUID"};    
-
-                    if (is_Rightheader(cfg, entetes))
-                    {
-                        for (int i = 2; i < cfg.Count; i++)
-                        {
-                            string[] _line = cfg[i];
-                            string  _GUID = _line[0];
-                            string _couleur = _line[1];
-
-                            if (!String.IsNullOrEmpty( _GUID))
-                            {
-                                this.GUID = _GUID;
-                                this.couleur = _couleur;
-                            }
-                        }
-                    }
-            }
-            
-
-            public void ToFile(string filepath)
-            {
-                List<string[]> cfg = new List<string[]>();
-
-                string _version = "1.00";
-                cfg.Add(new string[] { "VERSION", _version });
-                cfg.Add(new string[] { "GUID", "Color" });
-
-                // GUID + couleur
-                cfg.Add(new string[] {GUID, couleur });
-
-                save_cfg(filepath, cfg);
-            }
-
-        }
         #endregion 
 
         #region " Variables"
@@ -480,6 +423,11 @@ namespace IxvaRex
             }
 
             dossier = appPath + "\\" + rep_convert;
+            if (!Directory.Exists(dossier))
+            {
+                Directory.CreateDirectory(dossier);
+            }
+            dossier = appPath + "\\work";
             if (!Directory.Exists(dossier))
             {
                 Directory.CreateDirectory(dossier);

@@ -7,12 +7,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Diagnostics;
 using ClipperLib;
-using E2Oglobele.objects;
-using E2Oglobele.common;
-using E2Oglobele.objects.Base;
-using MotionTools.Motion;
-using MotionTools.Motion.Objects;
-using MotionTools.Motion.Display;
 using QuareLor;
 
 namespace IxvaRex

@@ -175,21 +175,21 @@ namespace IxvaRex
 					return null;
 				}
 
-				ELVIRIA_Polygon elviria_poly;
+				AGN_Polygon elviria_poly;
 
 
-				List<ELVIRIA_Polygon> list_Elviria_poly = new List<ELVIRIA_Polygon>();
+				List<AGN_Polygon> list_Elviria_poly = new List<AGN_Polygon>();
 				foreach (Poly_kml poly in poly_k_grp.Poly_kml)
 				{
 
-					elviria_poly = new ELVIRIA_Polygon(poly.GetListPoint(), "geo");
+					elviria_poly = new AGN_Polygon(poly.GetListPoint(), "geo");
 					list_Elviria_poly.Add(elviria_poly);
 				}
 
 
 
 				List<PointF> Pointlist = new List<PointF>();
-				foreach (ELVIRIA_Polygon polygon in list_Elviria_poly)
+				foreach (AGN_Polygon polygon in list_Elviria_poly)
 				{
 
 					Pointlist = polygon.Get_list_Tiles_in_precis();

@@ -4,12 +4,10 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Media;
 using QuareLor;
-using clipper_library;
 using SharpKml.Base;
 using SharpKml.Dom;
 using SharpKml.Engine;
 using System.Drawing.Imaging;
-using TargaImage;
 
 namespace IxvaRex
 {

@@ -5,11 +5,7 @@ using System.Linq;
 using System.Timers;
 
 using System.Windows;
-using System.Windows.Media.Media3D;
-using System.Windows.Media.Animation;
 
-using TargaImage;
-using ObjectModel3D;
 using SharpKml.Base;
 using SharpKml.Dom;
 using SharpKml.Engine;
@@ -23,8 +19,6 @@ using QuareLor;
 using Autogen = EvviRex.Autogen;
 
 
-using WMatrix3D = System.Windows.Media.Media3D.Matrix3D;
-using WPoint3D = System.Windows.Media.Media3D.Point3D;
 
 namespace IxvaRex
 {

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 using SharpKml.Base;
 using SharpKml;
 using QuareLor;
-using System.Windows.Media.Media3D;
 
 namespace IxvaRex
 {
@@ -18,13 +17,6 @@ namespace IxvaRex
     {
 
         #region Structure 
-
-        public struct Autogen_GUID
-        {
-            public string GUID;
-            public string Nom;
-            public int index;
-        }
 
         #endregion Structure
 

@@ -2,13 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using QuareLor;
-using ROOT;
-using ObjectModel3D;
 using SharpKml.Dom;
 using SharpKml.Engine;
-using Class_Decoupage_FS;
-using Class_Shp;
-using Class_Vredefile;
 
 
 namespace IxvaRex

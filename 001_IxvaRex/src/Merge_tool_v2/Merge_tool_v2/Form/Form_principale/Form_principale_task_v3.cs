@@ -6,9 +6,6 @@ using System.IO;
 using QuareLor;
 using System.Diagnostics;
 using System.Threading;
-using Class_Decoupage_FS;
-using Class_Shp;
-using ObjectModel3D;
 using SharpKml.Dom;
 using SharpKml.Engine;
 

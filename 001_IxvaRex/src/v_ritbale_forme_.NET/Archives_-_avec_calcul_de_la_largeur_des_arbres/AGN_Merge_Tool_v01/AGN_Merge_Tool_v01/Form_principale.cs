@@ -5,11 +5,9 @@ using System.Drawing;
 using QuareLor;
 using System.Drawing.Imaging;
 using SharpKml.Engine;
-using Utility;
 using ClipperLib;
 using System.Diagnostics;
 using System.Security.Cryptography;
-using TargaImage;
 using Microsoft.Win32;
 
 namespace IxvaRex
