@@ -476,6 +476,7 @@ namespace IxvaRex
             this.chkListB_Dossier_Conv.Location = new System.Drawing.Point(3, 26);
             this.chkListB_Dossier_Conv.Name = "chkListB_Dossier_Conv";
             this.chkListB_Dossier_Conv.Size = new System.Drawing.Size(200, 244);
+            this.chkListB_Dossier_Conv.CheckOnClick = true;
             this.chkListB_Dossier_Conv.AllowDrop = true;
             this.chkListB_Dossier_Conv.SelectedIndexChanged += new System.EventHandler(this.chkListB_Dossier_Conv_SelectedIndexChanged);
             this.chkListB_Dossier_Conv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chkListB_Dossier_Conv_MouseDown);
@@ -514,6 +515,7 @@ namespace IxvaRex
             this.chkListB_Fichiers_Conv.Location = new System.Drawing.Point(3, 298);
             this.chkListB_Fichiers_Conv.Name = "chkListB_Fichiers_Conv";
             this.chkListB_Fichiers_Conv.Size = new System.Drawing.Size(200, 259);
+            this.chkListB_Fichiers_Conv.CheckOnClick = true;
             this.chkListB_Fichiers_Conv.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.chkListB_Fichiers_Conv_ItemCheck);
             this.chkListB_Fichiers_Conv.SelectedIndexChanged += new System.EventHandler(this.chkListB_Fichiers_Conv_SelectedIndexChanged);
             // 
@@ -673,6 +675,7 @@ namespace IxvaRex
             this.chkListB_Dossier_Mixage01.Location = new System.Drawing.Point(3, 3);
             this.chkListB_Dossier_Mixage01.Name = "chkListB_Dossier_Mixage01";
             this.chkListB_Dossier_Mixage01.Size = new System.Drawing.Size(180, 154);
+            this.chkListB_Dossier_Mixage01.CheckOnClick = true;
             this.chkListB_Dossier_Mixage01.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.chkListB_Dossier_Mixage01_ItemCheck);
             this.chkListB_Dossier_Mixage01.MouseUp += new System.Windows.Forms.MouseEventHandler(this.chkListB_Dossier_Mixage01_MouseUp);
             // 
@@ -708,6 +711,7 @@ namespace IxvaRex
             this.chkListB_Dossier_Mixage02.Location = new System.Drawing.Point(3, 215);
             this.chkListB_Dossier_Mixage02.Name = "chkListB_Dossier_Mixage02";
             this.chkListB_Dossier_Mixage02.Size = new System.Drawing.Size(180, 154);
+            this.chkListB_Dossier_Mixage02.CheckOnClick = true;
             this.chkListB_Dossier_Mixage02.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.chkListB_Dossier_Mixage02_ItemCheck);
             this.chkListB_Dossier_Mixage02.MouseUp += new System.Windows.Forms.MouseEventHandler(this.chkListB_Dossier_Mixage02_MouseUp);
             // 
@@ -791,6 +795,7 @@ namespace IxvaRex
             this.chkListB_Fichiers_Mixage.Location = new System.Drawing.Point(3, 425);
             this.chkListB_Fichiers_Mixage.Name = "chkListB_Fichiers_Mixage";
             this.chkListB_Fichiers_Mixage.Size = new System.Drawing.Size(180, 139);
+            this.chkListB_Fichiers_Mixage.CheckOnClick = true;
             this.chkListB_Fichiers_Mixage.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.chkListB_Fichiers_Mixage_ItemCheck);
             this.chkListB_Fichiers_Mixage.SelectedIndexChanged += new System.EventHandler(this.chkListB_Fichiers_Mixage_SelectedIndexChanged);
             // 
@@ -2077,6 +2082,7 @@ namespace IxvaRex
             this.chkListB_Replace.Location = new System.Drawing.Point(8, 362);
             this.chkListB_Replace.Name = "chkListB_Replace";
             this.chkListB_Replace.Size = new System.Drawing.Size(300, 229);
+            this.chkListB_Replace.CheckOnClick = true;
             // 
             // statusStrip1
             // 

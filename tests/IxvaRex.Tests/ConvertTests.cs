@@ -1,0 +1,141 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EvviRex.Autogen;
+using Xunit;
+
+namespace IxvaRex.Tests
+{
+    public class ConvertTests
+    {
+        // Un dossier de travail neuf avec Groupes_Dalles/<dossier>/ qui tient les dalles données.
+        internal static string Dossier(string dossier, params AGNTile[] tiles)
+        {
+            string app = CodecTests.TempDir();
+            string dir = Path.Combine(app, "Groupes_Dalles", dossier);
+            Directory.CreateDirectory(dir);
+            foreach (AGNTile t in tiles)
+            {
+                new AGNEncoderX().Encode(t, dir);
+            }
+            return app;
+        }
+
+        internal static Form_principale OuvrirEtCocher(string app)
+        {
+            Form_principale form = Fenetre.Ouvrir(app);
+            form.chkListB_Dossier_Conv.SetItemChecked(0, true);
+            form.chkListB_Dossier_Conv.SelectedIndex = 0;
+            for (int i = 0; i < form.chkListB_Fichiers_Conv.Items.Count; i++)
+            {
+                form.chkListB_Fichiers_Conv.SetItemChecked(i, true);
+            }
+            return form;
+        }
+
+        [Fact]
+        public void TwoCheckedTilesAreConvertedToFsx()
+        {
+            string app = Dossier("F1", CodecTests.FullTile("012301230123012"), CodecTests.FullTile("012301230123013"));
+            Form_principale form = OuvrirEtCocher(app);
+            try
+            {
+                Assert.Equal(2, form.chkListB_Fichiers_Conv.Items.Count);
+                form.btn_Convert_auto.PerformClick();
+                string[] outs = Directory.GetFiles(Path.Combine(app, "Convert", "F1"), "*.agn");
+                Assert.Equal(2, outs.Length);
+                AGNTile back = new AGNDecoder().Decode(outs.OrderBy(f => f).First());
+                Assert.Single(back.GetObjects<AGNGenericBuilding>());
+                Assert.Single(back.GetObjects<AGNRectangularVegetation>());
+                Assert.Single(back.GetObjects<AGNLibraryObject>());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        // Convertit la dalle du dossier F1 avec les réglages donnés et relit le résultat.
+        static AGNTile Convertir(AGNTile tile, System.Action<Form_principale> regler)
+        {
+            string app = Dossier("F1", tile);
+            Form_principale form = OuvrirEtCocher(app);
+            try
+            {
+                regler(form);
+                form.btn_Convert_auto.PerformClick();
+                return new AGNDecoder().Decode(Directory.GetFiles(Path.Combine(app, "Convert", "F1"), "*.agn").Single());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void GroupOneWithoutGenericBuildingsDropsThem()
+        {
+            AGNTile back = Convertir(CodecTests.FullTile("012301230123012"),
+                f => Fenetre.Champ<Form_Groupe_Pref>(f, "frm_Groupe01").chkB_inclure_GenBuilding.Checked = false);
+            Assert.Empty(back.GetObjects<AGNGenericBuilding>());
+            Assert.Single(back.GetObjects<AGNRowHouse>());
+        }
+
+        [Fact]
+        public void Fs9OutputIsWrittenAsFs9()
+        {
+            string app = Dossier("F1", CodecTests.FullTile("012301230123012"));
+            Form_principale form = OuvrirEtCocher(app);
+            try
+            {
+                Fenetre.Champ<Form_preferences>(form, "frm_pref").rdB_out_FS9.Checked = true;
+                form.btn_Convert_auto.PerformClick();
+                string file = Directory.GetFiles(Path.Combine(app, "Convert", "F1"), "*.agn").Single();
+                Assert.NotEqual("RIFF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(file), 0, 4));
+                AGNTile back = new AGNDecoder().Decode(file);
+                Assert.Single(back.GetObjects<AGNGenericBuilding>());
+                Assert.Empty(back.GetObjects<AGNPolyBuilding>());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        static AGNGenericBuilding Batiment(double x, double y, double taille)
+        {
+            return new AGNGenericBuilding { GUID = System.Guid.NewGuid(), Position = new EvviRex.ObjectModel3D.Vector3d(x, y, 0),
+                Direction = new EvviRex.ObjectModel3D.Vector3d(1, 0, 0), Offset = new EvviRex.ObjectModel3D.Vector3d(taille, taille, 0) };
+        }
+
+        [Fact]
+        public void BuildingOverlapFilterRemovesTheCoveredBuilding()
+        {
+            AGNTile tile = new AGNTile { LOD = "012301230123012", GenericBuildingTexture = "Default", RowHouseTexture = "Default" };
+            tile.AddObject(Batiment(0.0, 0.0, 0.1));
+            tile.AddObject(Batiment(0.01, 0.01, 0.02));
+            tile.AddObject(Batiment(-0.4, -0.4, 0.02));
+            AGNTile back = Convertir(tile, f => Fenetre.Champ<Form_preferences>(f, "frm_pref").chkB_optimise_Building.Checked = true);
+            Assert.Equal(2, back.GetObjects<AGNGenericBuilding>().Count);
+        }
+
+        [Fact]
+        public void LimitKeepsAtMostTheGivenCount()
+        {
+            AGNTile tile = new AGNTile { LOD = "012301230123012", GenericBuildingTexture = "Default", RowHouseTexture = "Default" };
+            for (int i = 0; i < 5; i++)
+            {
+                tile.AddObject(new AGNRectangularVegetation { GUID = System.Guid.NewGuid(), Position = new EvviRex.ObjectModel3D.Vector3d(-0.4 + i * 0.1, 0, 0), Offset = new EvviRex.ObjectModel3D.Vector3d(0.05, 0.05, 0) });
+                tile.AddObject(Batiment(-0.4 + i * 0.1, 0.3, 0.01));
+            }
+            AGNTile back = Convertir(tile, f =>
+            {
+                Form_limit limit = Fenetre.Champ<Form_limit>(f, "frm_limit");
+                limit.txtB_RectVeget_limit.Text = "2";
+                limit.chkB_RectVeget_limit.Checked = true;
+            });
+            Assert.Equal(2, back.GetObjects<AGNRectangularVegetation>().Count);
+            Assert.Equal(5, back.GetObjects<AGNGenericBuilding>().Count);
+        }
+    }
+}
