@@ -1,0 +1,72 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EvviRex.Autogen;
+using EvviRex.ObjectModel3D;
+using Xunit;
+
+namespace IxvaRex.Tests
+{
+    public class MixTests
+    {
+        const string Lod = "012301230123012";
+
+        // Deux dossiers qui tiennent la même dalle : végétation dans V, bâtiments dans B (groupe 2).
+        static Form_principale Preparer(out string app)
+        {
+            AGNTile veget = new AGNTile { LOD = Lod, GenericBuildingTexture = "Default", RowHouseTexture = "Default" };
+            veget.AddObject(new AGNRectangularVegetation { GUID = System.Guid.NewGuid(), Position = new Vector3d(0.1, 0.1, 0), Offset = new Vector3d(0.05, 0.05, 0) });
+            AGNTile bati = new AGNTile { LOD = Lod, GenericBuildingTexture = "Default", RowHouseTexture = "Default" };
+            bati.AddObject(new AGNGenericBuilding { GUID = System.Guid.NewGuid(), Position = new Vector3d(-0.2, -0.2, 0), Direction = new Vector3d(1, 0, 0), Offset = new Vector3d(0.01, 0.01, 0) });
+            app = ConvertTests.Dossier("V", veget);
+            Directory.CreateDirectory(Path.Combine(app, "Groupes_Dalles", "B"));
+            new AGNEncoderX().Encode(bati, Path.Combine(app, "Groupes_Dalles", "B"));
+
+            Form_principale form = Fenetre.Ouvrir(app);
+            form.tabCtrl_principale.SelectedIndex = 1;
+            form.chkListB_Dossier_Mixage01.SelectedIndex = form.chkListB_Dossier_Mixage01.Items.IndexOf("B");
+            form.bnt_mixage_1to2.PerformClick();
+            form.chkListB_Dossier_Mixage01.SetItemChecked(0, true);
+            form.chkListB_Dossier_Mixage02.SetItemChecked(0, true);
+            Fenetre.Appel(form, "chkListB_Dossier_Mixage02_MouseUp", form.chkListB_Dossier_Mixage02, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.Single(form.chkListB_Fichiers_Mixage.Items);
+            form.chkListB_Fichiers_Mixage.SetItemChecked(0, true);
+            return form;
+        }
+
+        static AGNTile Mixer(Form_principale form, string dossier)
+        {
+            try
+            {
+                form.btn_mixage.PerformClick();
+                return new AGNDecoder().Decode(Directory.GetFiles(dossier, "*.agn").Single());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void BothGroupsGiveOneTileWithBoth()
+        {
+            string app;
+            Form_principale form = Preparer(out app);
+            AGNTile back = Mixer(form, Path.Combine(app, "Merge", "V"));
+            Assert.Single(back.GetObjects<AGNRectangularVegetation>());
+            Assert.Single(back.GetObjects<AGNGenericBuilding>());
+        }
+
+        [Fact]
+        public void GroupTwoWithoutBuildingsGathersIntoResultats()
+        {
+            string app;
+            Form_principale form = Preparer(out app);
+            Fenetre.Champ<Form_Groupe_Pref>(form, "frm_Groupe02").chkB_inclure_GenBuilding.Checked = false;
+            form.rdB_rassembler.Checked = true;
+            AGNTile back = Mixer(form, Path.Combine(app, "Merge", "Resultats"));
+            Assert.Single(back.GetObjects<AGNRectangularVegetation>());
+            Assert.Empty(back.GetObjects<AGNGenericBuilding>());
+        }
+    }
+}
