@@ -19,6 +19,9 @@ namespace IxvaRex.Tests
             Form_principale form = new Form_principale();
             form.appPath = appPath ?? Programme;
             form.AutogenFolderPath = form.appPath + "\\Autogenxml";
+            // config.ini du dossier de l'essai, et non de celui de l'hôte de test
+            Champ<Zenreza.File.InitFile>(form, "DefaultParametres").Path = form.appPath + "\\config.ini";
+            Champ<Zenreza.File.InitFile>(form, "SaveParametres").Path = form.appPath + "\\config.ini";
             form.Show();
             Application.DoEvents();
             return form;
