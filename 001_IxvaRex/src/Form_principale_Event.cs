@@ -47,10 +47,10 @@ namespace IxvaRex
 			DefaultParametres.Sections.Add(section2);
 			
 			Zenreza.File.Section section3 = new Zenreza.File.Section("GUID");
-			section3.Parametres.Add(new Zenreza.File.Parametre("GenericBuilding",new string[]{"",""}));
-			section3.Parametres.Add(new Zenreza.File.Parametre("PolyBuilding",new string[]{"",""}));
-			section3.Parametres.Add(new Zenreza.File.Parametre("PolyVeget",new string[]{"",""}));
-			section3.Parametres.Add(new Zenreza.File.Parametre("RectangularVeget",new string[]{"",""}));
+			section3.Parametres.Add(new Zenreza.File.Parametre("GenericBuilding",new string[]{txtB_Guid_GenericBuilding_Nom_Defaut.Text,txtB_Guid_GenericBuilding_guid_Defaut.Text}));
+			section3.Parametres.Add(new Zenreza.File.Parametre("PolyBuilding",new string[]{txtB_Guid_PolyBuilding_Nom_Defaut.Text,txtB_Guid_PolyBuilding_guid_Defaut.Text}));
+			section3.Parametres.Add(new Zenreza.File.Parametre("PolyVeget",new string[]{txtB_Guid_PolyVeget_Nom_Defaut.Text,txtB_Guid_PolyVeget_guid_Defaut.Text}));
+			section3.Parametres.Add(new Zenreza.File.Parametre("RectangularVeget",new string[]{txtB_Guid_RectVeget_Nom_Defaut.Text,txtB_Guid_RectVeget_guid_Defaut.Text}));
 			
 			DefaultParametres.Sections.Add(section3);
 			

@@ -102,6 +102,27 @@ namespace IxvaRex.Tests
             }
         }
 
+        [Fact]
+        public void Fs9VegetationGetsTheDefaultGuidInFsx()
+        {
+            // Une dalle FS9 : sa végétation n'a pas de GUID.
+            string app = CodecTests.TempDir();
+            string dir = Path.Combine(app, "Groupes_Dalles", "F9");
+            Directory.CreateDirectory(dir);
+            new AGNEncoder9().Encode(CodecTests.FullTile("012301230123012"), dir);
+            Form_principale form = OuvrirEtCocher(app);
+            try
+            {
+                form.btn_Convert_auto.PerformClick();
+                AGNTile back = new AGNDecoder().Decode(Directory.GetFiles(Path.Combine(app, "Convert", "F9"), "*.agn").Single());
+                Assert.Equal(new System.Guid("EB4AE517-06A4-4CB6-8762-9D2328BF286D"), back.GetObjects<AGNRectangularVegetation>().Single().GUID);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         static AGNGenericBuilding Batiment(double x, double y, double taille)
         {
             return new AGNGenericBuilding { GUID = System.Guid.NewGuid(), Position = new EvviRex.ObjectModel3D.Vector3d(x, y, 0),

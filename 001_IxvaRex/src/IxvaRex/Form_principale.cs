@@ -332,6 +332,7 @@ namespace IxvaRex
 
             // parametres
             init_Phrases();
+            Init_Guid_comboBox();
             CreateParameters();
             SaveParametres.Load();
             DefaultParametres.ImportFrom(SaveParametres);
@@ -341,7 +342,6 @@ namespace IxvaRex
             rep_en_cours = rep_dalle;
             testfirststart();
 
-            Init_Guid_comboBox();
             ApplyParameters();
             Init_Replace_list();
             Init_ToolTip();
