@@ -25,12 +25,20 @@ namespace Zenreza.PolyKml
 
         public PointF[] GetListPoint()
         {
-            return CoordCollect.Select(v => new PointF((float)v.Longitude, (float)v.Latitude)).ToArray();
+            return Sommets().Select(v => new PointF((float)v.Longitude, (float)v.Latitude)).ToArray();
         }
 
         public PointD[] GetListPointD()
         {
-            return CoordCollect.Select(v => new PointD(v.Longitude, v.Latitude)).ToArray();
+            return Sommets().Select(v => new PointD(v.Longitude, v.Latitude)).ToArray();
+        }
+
+        // Les sommets : le KML répète le premier point pour fermer l'anneau, les polygones du programme se ferment seuls.
+        private IEnumerable<SharpKml.Base.Vector> Sommets()
+        {
+            SharpKml.Base.Vector first = CoordCollect.First(), last = CoordCollect.Last();
+            bool ferme = CoordCollect.Count > 1 && first.Latitude == last.Latitude && first.Longitude == last.Longitude;
+            return ferme ? CoordCollect.Take(CoordCollect.Count - 1) : CoordCollect;
         }
     }
 }
