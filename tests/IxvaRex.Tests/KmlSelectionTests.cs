@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using AGN_Location_Zenreza;
 using Xunit;
 
@@ -58,6 +59,26 @@ namespace IxvaRex.Tests
                 w.Write(Polygone(Dalle1));
             }
             Selectionner(kmz);
+        }
+    
+        [Fact]
+        public void BglChoiceChecksTheTilesInsideTheBoxes()
+        {
+            string dedans = new AGN_location(48.4, 2.4).numDalletostring(), dehors = new AGN_location(48.0, 2.0).numDalletostring();
+            string app = ConvertTests.Dossier("F1", CodecTests.FullTile(dedans), CodecTests.FullTile(dehors));
+            Form_principale form = Fenetre.Ouvrir(app);
+            try
+            {
+                form.chkListB_Dossier_Conv.SetItemChecked(0, true);
+                form.chkListB_Dossier_Conv.SelectedIndex = 0;
+                Dialogues.Repondre(() => form.btn_fichier_checkInKml_conv.PerformClick(),
+                    f => { ((Form_Selection)f).rdB_Bgl.Checked = true; Dialogues.Bouton("btn_OK")(f); }, Dialogues.Dossier(ExportKmlTests.Scenerie()));
+                Assert.Equal(new[] { dedans }, form.chkListB_Fichiers_Conv.CheckedItems.Cast<string>());
+            }
+            finally
+            {
+                form.Close();
+            }
         }
     }
 }
