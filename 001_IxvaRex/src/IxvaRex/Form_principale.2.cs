@@ -244,6 +244,33 @@ namespace IxvaRex
    
             }
             all_trad = all_trad + "\n";
+            ctrl.Clear();
+
+            ctrl = GetListControlTotal(frm_replace);
+            all_trad = all_trad + "Replace=";
+            foreach (Control c in ctrl)
+            {
+                all_trad = all_trad + c.Text + ",";
+            }
+            all_trad = all_trad + "\n";
+            ctrl.Clear();
+
+            ctrl = GetListControlTotal(frm_export);
+            all_trad = all_trad + "Export=";
+            foreach (Control c in ctrl)
+            {
+                all_trad = all_trad + c.Text + ",";
+            }
+            all_trad = all_trad + "\n";
+            ctrl.Clear();
+
+            ctrl = GetListControlTotal(frm_select);
+            all_trad = all_trad + "Selection=";
+            foreach (Control c in ctrl)
+            {
+                all_trad = all_trad + c.Text + ",";
+            }
+            all_trad = all_trad + "\n";
             all_trad = all_trad + "\n";
 
             all_trad = all_trad + "[TOOLTYPES]\n";
@@ -267,6 +294,9 @@ namespace IxvaRex
                     continue;
                 all_trad = all_trad + Phrases[i] + ",";
             }
+            all_trad = all_trad + "\n";
+            all_trad = all_trad + " Titles=" + frm_about.Text + "," + frm_pref.Text + "," + frm_Groupe01.Text + "," + frm_Groupe02.Text + ","
+                + frm_replace.Text + "," + frm_export.Text + "," + frm_select.Text + "\n";
 
 
             StreamWriter sw = File.CreateText(appPath + "\\lang.lng");
