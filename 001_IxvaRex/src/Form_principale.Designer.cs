@@ -45,12 +45,12 @@ namespace IxvaRex
             ZenrezaAGNObjet.VegetationClasses.A = EvmetorAGNTile.VegetationClass1.ToString();
             ZenrezaAGNObjet.VegetationClasses.B = EvmetorAGNTile.VegetationClass2.ToString();
 
-            ZenrezaAGNObjet.VegetationDensity.A = EvmetorAGNTile.MaximumVegetationDensity.ToString();
-            ZenrezaAGNObjet.VegetationDensity.B = EvmetorAGNTile.PercentageVegetationClass1.ToString();
+            ZenrezaAGNObjet.VegetationDensity.A = EvmetorAGNTile.PercentageVegetationClass1.ToString();
+            ZenrezaAGNObjet.VegetationDensity.B = EvmetorAGNTile.MaximumVegetationDensity.ToString();
 
             ZenrezaAGNObjet.VegetationHeights.A = EvmetorAGNTile.VegetationClass1MinHeight.ToString();
-            ZenrezaAGNObjet.VegetationHeights.B = EvmetorAGNTile.VegetationClass2MinHeight.ToString();
-            ZenrezaAGNObjet.VegetationHeights.C = EvmetorAGNTile.VegetationClass1MaxHeight.ToString();
+            ZenrezaAGNObjet.VegetationHeights.B = EvmetorAGNTile.VegetationClass1MaxHeight.ToString();
+            ZenrezaAGNObjet.VegetationHeights.C = EvmetorAGNTile.VegetationClass2MinHeight.ToString();
             ZenrezaAGNObjet.VegetationHeights.D = EvmetorAGNTile.VegetationClass2MaxHeight.ToString();
 
             ZenrezaAGNObjet.Location = EvmetorAGNTile.LOD;
@@ -208,11 +208,11 @@ namespace IxvaRex
             EvmetorAGNTile.VegetationClass1 = int.Parse(ZenrezaAGNObjet.VegetationClasses.A);
             EvmetorAGNTile.VegetationClass2 = int.Parse(ZenrezaAGNObjet.VegetationClasses.B);
             EvmetorAGNTile.VegetationClass1MinHeight = double.Parse(ZenrezaAGNObjet.VegetationHeights.A);
-            EvmetorAGNTile.VegetationClass2MinHeight = double.Parse(ZenrezaAGNObjet.VegetationHeights.B);
-            EvmetorAGNTile.VegetationClass1MaxHeight = double.Parse(ZenrezaAGNObjet.VegetationHeights.C);
+            EvmetorAGNTile.VegetationClass1MaxHeight = double.Parse(ZenrezaAGNObjet.VegetationHeights.B);
+            EvmetorAGNTile.VegetationClass2MinHeight = double.Parse(ZenrezaAGNObjet.VegetationHeights.C);
             EvmetorAGNTile.VegetationClass2MaxHeight = double.Parse(ZenrezaAGNObjet.VegetationHeights.D);
-            EvmetorAGNTile.MaximumVegetationDensity = double.Parse(ZenrezaAGNObjet.VegetationDensity.A);
-            EvmetorAGNTile.PercentageVegetationClass1 = double.Parse(ZenrezaAGNObjet.VegetationDensity.B);
+            EvmetorAGNTile.PercentageVegetationClass1 = double.Parse(ZenrezaAGNObjet.VegetationDensity.A);
+            EvmetorAGNTile.MaximumVegetationDensity = double.Parse(ZenrezaAGNObjet.VegetationDensity.B);
 
             //______________________________________________
             foreach (ligne_AGNRectangularVegetation ligne in ZenrezaAGNObjet.list_RectangularVegetation)
