@@ -55,6 +55,25 @@ namespace IxvaRex.Tests
             }
         }
 
+        [Fact]
+        public void CopyPutsOnlyTheCheckedTilesInTheChosenFolder()
+        {
+            string app = Dossier("F1", CodecTests.FullTile("012301230123012"), CodecTests.FullTile("012301230123013"));
+            string cible = CodecTests.TempDir();
+            Form_principale form = OuvrirEtCocher(app);
+            try
+            {
+                form.chkListB_Fichiers_Conv.SetItemChecked(0, false);
+                string garde = form.chkListB_Fichiers_Conv.Items[1].ToString();
+                Dialogues.Repondre(() => form.btn_Copy.PerformClick(), Dialogues.Dossier(cible));
+                Assert.Equal(new[] { garde + "an.agn" }, Directory.GetFiles(cible).Select(Path.GetFileName));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // Convertit la dalle du dossier F1 avec les réglages donnés et relit le résultat.
         static AGNTile Convertir(AGNTile tile, System.Action<Form_principale> regler)
         {
@@ -157,6 +176,34 @@ namespace IxvaRex.Tests
             });
             Assert.Equal(2, back.GetObjects<AGNRectangularVegetation>().Count);
             Assert.Equal(5, back.GetObjects<AGNGenericBuilding>().Count);
+        }
+    
+        [Fact]
+        public void GlobalLimitKeepsAtMostThatManyObjectsInThePreview()
+        {
+            AGNTile tile = new AGNTile { LOD = "012301230123012", GenericBuildingTexture = "Default", RowHouseTexture = "Default" };
+            for (int i = 0; i < 6; i++)
+            {
+                tile.AddObject(new AGNRectangularVegetation { GUID = System.Guid.NewGuid(), Position = new EvviRex.ObjectModel3D.Vector3d(-0.4 + i * 0.1, 0, 0), Offset = new EvviRex.ObjectModel3D.Vector3d(0.05, 0.05, 0) });
+                tile.AddObject(Batiment(-0.4 + i * 0.1, 0.3, 0.01));
+            }
+            Form_principale form = OuvrirEtCocher(Dossier("F1", tile));
+            try
+            {
+                form.chkListB_Fichiers_Conv.SelectedIndex = 0;
+                QuareLor.AGN_objet apercu = Fenetre.Champ<QuareLor.AGN_objet>(form, "AGN_Poly_en_cours1");
+                Assert.Equal(6, apercu.list_GenericBuilding.Count);
+                Form_limit limit = Fenetre.Champ<Form_limit>(form, "frm_limit");
+                limit.txtB_Global_limit.Text = "6";
+                limit.chkB_Global_limit.Checked = true;
+                apercu = Fenetre.Champ<QuareLor.AGN_objet>(form, "AGN_Poly_en_cours1");
+                Assert.InRange(apercu.list_GenericBuilding.Count + apercu.list_RectangularVegetation.Count, 1, 6);
+                Assert.Equal(3, apercu.list_GenericBuilding.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
         }
     }
 }
