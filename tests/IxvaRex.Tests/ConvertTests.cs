@@ -205,5 +205,29 @@ namespace IxvaRex.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void PreviewDrawsTheTargaBackgroundOfTheTile()
+        {
+            string app = Dossier("F1", CodecTests.FullTile("012301230123012"));
+            // Une image .tga rouge de 4 x 4 (24 bits, non compressée) pour la dalle.
+            byte[] tga = new byte[18 + 4 * 4 * 3];
+            tga[2] = 2; tga[12] = 4; tga[14] = 4; tga[16] = 24; tga[17] = 0x20;
+            for (int i = 18; i < tga.Length; i += 3) { tga[i + 2] = 255; }
+            Directory.CreateDirectory(Path.Combine(app, "tga"));
+            File.WriteAllBytes(Path.Combine(app, "tga", "012301230123012Su.tga"), tga);
+            Form_principale form = OuvrirEtCocher(app);
+            try
+            {
+                Fenetre.Champ<Form_preferences>(form, "frm_pref").chkB_fond_tga.Checked = true;
+                form.chkListB_Fichiers_Conv.SelectedIndex = 0;
+                System.Drawing.Color fond = Fenetre.Champ<System.Drawing.Bitmap>(form, "bmp_picb2").GetPixel(2, 2);
+                Assert.True(fond.R > fond.G + 30 && fond.R > fond.B + 30, fond.ToString());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
