@@ -144,6 +144,7 @@ namespace IxvaRex
             this.Text = "Groupe";
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.grpB_format.ResumeLayout(false);
             this.grpB_inclure.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -87,6 +87,7 @@ namespace IxvaRex
             this.Text = "Remplacement vegetation";
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             ((System.ComponentModel.ISupportInitialize)(this.trkB_widthtree)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trkB_density)).EndInit();
             this.ResumeLayout(false);

@@ -2117,8 +2117,6 @@ namespace IxvaRex
             // 
             // Form_principale
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1008, 700);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.tabCtrl_principale);
@@ -2135,6 +2133,7 @@ namespace IxvaRex
             this.Name = "Form_principale";
             this.Text = "AGN Merge Tool";
             this.Load += new System.EventHandler(this.Form_principale_Load);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Location = new System.Drawing.Point(0, 0);
             ((System.ComponentModel.ISupportInitialize)(this.pictB_preview_avant)).EndInit();
