@@ -31,6 +31,7 @@ namespace IxvaRex.Tests
             Fenetre.Appel(form, "chkListB_Dossier_Mixage02_MouseUp", form.chkListB_Dossier_Mixage02, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.Single(form.chkListB_Fichiers_Mixage.Items);
             form.chkListB_Fichiers_Mixage.SetItemChecked(0, true);
+            form.chkListB_Fichiers_Mixage.SelectedIndex = 0;
             return form;
         }
 
@@ -52,6 +53,7 @@ namespace IxvaRex.Tests
         {
             string app;
             Form_principale form = Preparer(out app);
+            Assert.NotNull(Fenetre.Champ<System.Drawing.Bitmap>(form, "bmp_picb3"));
             AGNTile back = Mixer(form, Path.Combine(app, "Merge", "V"));
             Assert.Single(back.GetObjects<AGNRectangularVegetation>());
             Assert.Single(back.GetObjects<AGNGenericBuilding>());
