@@ -80,5 +80,29 @@ namespace IxvaRex.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void KmlPolygonChecksTheCommonTileItCoversOnTheMixageTab()
+        {
+            string app = ConvertTests.Dossier("V", CodecTests.FullTile(Dalle1), CodecTests.FullTile(Dalle2));
+            string b = Path.Combine(app, "Groupes_Dalles", "B");
+            Directory.CreateDirectory(b);
+            new EvviRex.Autogen.AGNEncoderX().Encode(CodecTests.FullTile(Dalle1), b);
+            new EvviRex.Autogen.AGNEncoderX().Encode(CodecTests.FullTile(Dalle2), b);
+            string kml = Path.Combine(CodecTests.TempDir(), "sel.kml");
+            File.WriteAllText(kml, Polygone(Dalle1));
+            Form_principale form = MixTests.Groupes(app);
+            try
+            {
+                Assert.Equal(2, form.chkListB_Fichiers_Mixage.Items.Count);
+                Dialogues.Repondre(() => form.btn_check_inKml_mix.PerformClick(),
+                    Dialogues.Bouton("btn_OK"), Dialogues.Fichier(kml), Dialogues.Bouton("btn_OK"));
+                Assert.Equal(new[] { Dalle1 }, form.chkListB_Fichiers_Mixage.CheckedItems.Cast<string>());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -22,6 +22,16 @@ namespace IxvaRex.Tests
             Directory.CreateDirectory(Path.Combine(app, "Groupes_Dalles", "B"));
             new AGNEncoderX().Encode(bati, Path.Combine(app, "Groupes_Dalles", "B"));
 
+            Form_principale form = Groupes(app);
+            Assert.Single(form.chkListB_Fichiers_Mixage.Items);
+            form.chkListB_Fichiers_Mixage.SetItemChecked(0, true);
+            form.chkListB_Fichiers_Mixage.SelectedIndex = 0;
+            return form;
+        }
+
+        // Onglet Mixage : le dossier B passe dans le groupe 2, les deux groupes cochés.
+        internal static Form_principale Groupes(string app)
+        {
             Form_principale form = Fenetre.Ouvrir(app);
             form.tabCtrl_principale.SelectedIndex = 1;
             form.chkListB_Dossier_Mixage01.SelectedIndex = form.chkListB_Dossier_Mixage01.Items.IndexOf("B");
@@ -29,9 +39,6 @@ namespace IxvaRex.Tests
             form.chkListB_Dossier_Mixage01.SetItemChecked(0, true);
             form.chkListB_Dossier_Mixage02.SetItemChecked(0, true);
             Fenetre.Appel(form, "chkListB_Dossier_Mixage02_MouseUp", form.chkListB_Dossier_Mixage02, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-            Assert.Single(form.chkListB_Fichiers_Mixage.Items);
-            form.chkListB_Fichiers_Mixage.SetItemChecked(0, true);
-            form.chkListB_Fichiers_Mixage.SelectedIndex = 0;
             return form;
         }
 

@@ -907,7 +907,14 @@ namespace IxvaRex
             if (frm.DialogResult == DialogResult.OK)
             {
                 list_num_dalles = frm.list_num_dalles;
-
+                // dalles de la liste dont le centre est dans un polygone KML ou une boite BGL choisis
+                foreach (object item in chkListB_Fichiers_Mixage.Items)
+                {
+                    AGN_location loc = new AGN_location(item.ToString());
+                    PointD centre = new PointD(loc.GetCentre_longitude().Decimal, loc.GetCentre_latitude().Decimal);
+                    if (frm.list_polys.Exists(p => p.Contain_Geo_Point(centre)) || frm.list_AABOX.Exists(b => b.Contain_Geo_Point(centre)))
+                        list_num_dalles.Add(item.ToString());
+                }
             }
             if (list_num_dalles.Count < 1)
                 return;
