@@ -77,5 +77,26 @@ namespace IxvaRex.Tests
             Assert.Single(back.GetObjects<AGNRectangularVegetation>());
             Assert.Empty(back.GetObjects<AGNGenericBuilding>());
         }
+    
+        [Fact]
+        public void ListKindSwitchesBetweenCommonAndAllFiles()
+        {
+            string app = ConvertTests.Dossier("V", CodecTests.FullTile(Lod), CodecTests.FullTile("012301230123033"));
+            Directory.CreateDirectory(Path.Combine(app, "Groupes_Dalles", "B"));
+            new AGNEncoderX().Encode(CodecTests.FullTile(Lod), Path.Combine(app, "Groupes_Dalles", "B"));
+            Form_principale form = Groupes(app);
+            try
+            {
+                Assert.Equal(new[] { Lod }, form.chkListB_Fichiers_Mixage.Items.Cast<string>());
+                form.cmb_choix_fichiers_mixage.SelectedIndex = 1;
+                Assert.Equal(2, form.chkListB_Fichiers_Mixage.Items.Count);
+                form.cmb_choix_fichiers_mixage.SelectedIndex = 0;
+                Assert.Single(form.chkListB_Fichiers_Mixage.Items);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
