@@ -80,6 +80,31 @@ namespace IxvaRex.Tests
         }
 
         [Fact]
+        public void ReplacementFileChangesOnlyItsSourceGuid()
+        {
+            string app = ConvertTests.Dossier("F1", Dalle());
+            Directory.CreateDirectory(Path.Combine(app, "work"));
+            File.WriteAllText(Path.Combine(app, "work", "essai_rempl.cfg"),
+                "<AGNGenericBuilding>\n</AGNGenericBuilding>\n<AGNRectangularVegetation>\nOak {" + G1 + "} / Pine {" + G3 + "}\n</AGNRectangularVegetation>\n" +
+                "<AGNPolyVegetation>\n</AGNPolyVegetation>\n<AGNPolyBuilding>\n</AGNPolyBuilding>\n");
+            Form_principale form = ConvertTests.OuvrirEtCocher(app);
+            try
+            {
+                Fenetre.Champ<Form_preferences>(form, "frm_pref").chkB_GUID_Rempl.Checked = true;
+                form.chkB_Fichier_Rempl.Checked = true;
+                form.chkListB_Replace.SetItemChecked(form.chkListB_Replace.Items.IndexOf("essai_rempl.cfg"), true);
+                form.btn_Convert_auto.PerformClick();
+                AGNTile back = new AGNDecoder().Decode(Directory.GetFiles(Path.Combine(app, "Convert", "F1"), "*.agn").Single());
+                Assert.Equal(new[] { G3, G2, G2 }.OrderBy(g => g), back.GetObjects<AGNRectangularVegetation>().Select(o => o.GUID.ToString()).OrderBy(g => g));
+                Assert.Equal(new Guid(G1), back.GetObjects<AGNGenericBuilding>().Single().GUID);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void CensusCountsEachGuidOfTheCheckedTiles()
         {
             AGNTile second = Dalle();
