@@ -246,31 +246,19 @@ namespace IxvaRex
             all_trad = all_trad + "\n";
             ctrl.Clear();
 
-            ctrl = GetListControlTotal(frm_replace);
-            all_trad = all_trad + "Replace=";
-            foreach (Control c in ctrl)
+            // fenetres remplacement, export et selection, dans l'ordre ou Change_Langue les lit
+            string[] noms_fenetres = { "Replace", "Export", "Selection" };
+            Form[] fenetres = { frm_replace, frm_export, frm_select };
+            for (int f = 0; f < fenetres.Length; f++)
             {
-                all_trad = all_trad + c.Text + ",";
+                ctrl = GetListControlTotal(fenetres[f]);
+                all_trad = all_trad + noms_fenetres[f] + "=";
+                foreach (Control c in ctrl)
+                {
+                    all_trad = all_trad + c.Text + ",";
+                }
+                all_trad = all_trad + "\n";
             }
-            all_trad = all_trad + "\n";
-            ctrl.Clear();
-
-            ctrl = GetListControlTotal(frm_export);
-            all_trad = all_trad + "Export=";
-            foreach (Control c in ctrl)
-            {
-                all_trad = all_trad + c.Text + ",";
-            }
-            all_trad = all_trad + "\n";
-            ctrl.Clear();
-
-            ctrl = GetListControlTotal(frm_select);
-            all_trad = all_trad + "Selection=";
-            foreach (Control c in ctrl)
-            {
-                all_trad = all_trad + c.Text + ",";
-            }
-            all_trad = all_trad + "\n";
             all_trad = all_trad + "\n";
 
             all_trad = all_trad + "[TOOLTYPES]\n";
