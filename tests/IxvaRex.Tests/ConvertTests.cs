@@ -75,9 +75,10 @@ namespace IxvaRex.Tests
         }
 
         // Convertit la dalle du dossier F1 avec les réglages donnés et relit le résultat.
-        static AGNTile Convertir(AGNTile tile, System.Action<Form_principale> regler)
+        internal static AGNTile Convertir(AGNTile tile, System.Action<Form_principale> regler, System.Action<string> preparer = null)
         {
             string app = Dossier("F1", tile);
+            if (preparer != null) preparer(app);
             Form_principale form = OuvrirEtCocher(app);
             try
             {

@@ -57,51 +57,40 @@ namespace IxvaRex.Tests
             return tile;
         }
 
+        // Seuls les végétaux rectangulaires de G1 passent à G3 ; le reste garde son GUID.
+        static void AssertSeulG1Remplace(AGNTile back)
+        {
+            Assert.Equal(new[] { G3, G2, G2 }.OrderBy(g => g), back.GetObjects<AGNRectangularVegetation>().Select(o => o.GUID.ToString()).OrderBy(g => g));
+            Assert.Equal(new Guid(G1), back.GetObjects<AGNGenericBuilding>().Single().GUID);
+        }
+
         [Fact]
         public void RectVegetReplacementChangesOnlyItsSourceGuid()
         {
-            string app = ConvertTests.Dossier("F1", Dalle());
-            Form_principale form = ConvertTests.OuvrirEtCocher(app);
-            try
+            AssertSeulG1Remplace(ConvertTests.Convertir(Dalle(), form =>
             {
                 Fenetre.Champ<Form_preferences>(form, "frm_pref").chkB_GUID_Rempl.Checked = true;
                 form.chkB_RectVeget_rempl_01.Checked = true;
                 form.txtB_Guid_RectVeget_Guid_source_01.Text = "{" + G1 + "}";
                 form.txtB_Guid_RectVeget_Guid_dest_01.Text = "{" + G3 + "}";
-                form.btn_Convert_auto.PerformClick();
-                AGNTile back = new AGNDecoder().Decode(Directory.GetFiles(Path.Combine(app, "Convert", "F1"), "*.agn").Single());
-                Assert.Equal(new[] { G3, G2, G2 }.OrderBy(g => g), back.GetObjects<AGNRectangularVegetation>().Select(o => o.GUID.ToString()).OrderBy(g => g));
-                Assert.Equal(new Guid(G1), back.GetObjects<AGNGenericBuilding>().Single().GUID);
-            }
-            finally
-            {
-                form.Close();
-            }
+            }));
         }
 
         [Fact]
         public void ReplacementFileChangesOnlyItsSourceGuid()
         {
-            string app = ConvertTests.Dossier("F1", Dalle());
-            Directory.CreateDirectory(Path.Combine(app, "work"));
-            File.WriteAllText(Path.Combine(app, "work", "essai_rempl.cfg"),
-                "<AGNGenericBuilding>\n</AGNGenericBuilding>\n<AGNRectangularVegetation>\nOak {" + G1 + "} / Pine {" + G3 + "}\n</AGNRectangularVegetation>\n" +
-                "<AGNPolyVegetation>\n</AGNPolyVegetation>\n<AGNPolyBuilding>\n</AGNPolyBuilding>\n");
-            Form_principale form = ConvertTests.OuvrirEtCocher(app);
-            try
+            AssertSeulG1Remplace(ConvertTests.Convertir(Dalle(), form =>
             {
                 Fenetre.Champ<Form_preferences>(form, "frm_pref").chkB_GUID_Rempl.Checked = true;
                 form.chkB_Fichier_Rempl.Checked = true;
                 form.chkListB_Replace.SetItemChecked(form.chkListB_Replace.Items.IndexOf("essai_rempl.cfg"), true);
-                form.btn_Convert_auto.PerformClick();
-                AGNTile back = new AGNDecoder().Decode(Directory.GetFiles(Path.Combine(app, "Convert", "F1"), "*.agn").Single());
-                Assert.Equal(new[] { G3, G2, G2 }.OrderBy(g => g), back.GetObjects<AGNRectangularVegetation>().Select(o => o.GUID.ToString()).OrderBy(g => g));
-                Assert.Equal(new Guid(G1), back.GetObjects<AGNGenericBuilding>().Single().GUID);
-            }
-            finally
+            }, app =>
             {
-                form.Close();
-            }
+                Directory.CreateDirectory(Path.Combine(app, "work"));
+                File.WriteAllText(Path.Combine(app, "work", "essai_rempl.cfg"),
+                    "<AGNGenericBuilding>\n</AGNGenericBuilding>\n<AGNRectangularVegetation>\nOak {" + G1 + "} / Pine {" + G3 + "}\n</AGNRectangularVegetation>\n" +
+                    "<AGNPolyVegetation>\n</AGNPolyVegetation>\n<AGNPolyBuilding>\n</AGNPolyBuilding>\n");
+            }));
         }
 
         [Fact]

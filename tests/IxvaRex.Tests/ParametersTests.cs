@@ -50,9 +50,7 @@ namespace IxvaRex.Tests
         [Fact]
         public void Fs9SetupIsWrittenIntoTheConvertedFs9Tile()
         {
-            string app = ConvertTests.Dossier("F1", CodecTests.FullTile("012301230123012"));
-            Form_principale form = ConvertTests.OuvrirEtCocher(app);
-            try
+            EvviRex.Autogen.AGNTile back = ConvertTests.Convertir(CodecTests.FullTile("012301230123012"), form =>
             {
                 form.btn_parametres_FS9.PerformClick();
                 Form_FS9 fs9 = Fenetre.Champ<Form_FS9>(form, "frm_fs9");
@@ -62,18 +60,12 @@ namespace IxvaRex.Tests
                 Fenetre.Appel(form, "trkB_MouseUp", fs9.trkB_class01_max, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 fs9.chkB_active_fs9.Checked = true;
                 Fenetre.Champ<Form_preferences>(form, "frm_pref").rdB_out_FS9.Checked = true;
-                form.btn_Convert_auto.PerformClick();
-                EvviRex.Autogen.AGNTile back = new EvviRex.Autogen.AGNDecoder().Decode(Directory.GetFiles(Path.Combine(app, "Convert", "F1"), "*.agn")[0]);
-                Assert.Equal(3, back.VegetationClass1);
-                Assert.Equal(25.0, back.VegetationClass1MaxHeight, 3);
-                Assert.Equal(3.77, back.VegetationClass2MinHeight, 3);
-                Assert.Equal(0.6, back.PercentageVegetationClass1, 3);
-                Assert.Equal(0.92, back.MaximumVegetationDensity, 3);
-            }
-            finally
-            {
-                form.Close();
-            }
+            });
+            Assert.Equal(3, back.VegetationClass1);
+            Assert.Equal(25.0, back.VegetationClass1MaxHeight, 3);
+            Assert.Equal(3.77, back.VegetationClass2MinHeight, 3);
+            Assert.Equal(0.6, back.PercentageVegetationClass1, 3);
+            Assert.Equal(0.92, back.MaximumVegetationDensity, 3);
         }
     }
 }
