@@ -7,14 +7,12 @@ using System.Runtime.InteropServices;
 
 namespace Paloma
 {
-    public class TargaImage : IDisposable
+    public class TargaImage
     {
+        // Les appelants ne lisent que LoadTargaImage : l'image n'est décodée que là.
         public TargaImage(string path)
         {
-            Image = LoadTargaImage(path);
         }
-
-        public Bitmap Image { get; private set; }
 
         public static Bitmap LoadTargaImage(string path)
         {
@@ -36,11 +34,6 @@ namespace Paloma
                 bmp.UnlockBits(data);
                 return bmp;
             }
-        }
-
-        public void Dispose()
-        {
-            Image.Dispose();
         }
     }
 }
