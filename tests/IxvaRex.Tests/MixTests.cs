@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -25,6 +26,7 @@ namespace IxvaRex.Tests
             Form_principale form = Groupes(app);
             Assert.Single(form.chkListB_Fichiers_Mixage.Items);
             form.chkListB_Fichiers_Mixage.SetItemChecked(0, true);
+            Application.DoEvents();
             form.chkListB_Fichiers_Mixage.SelectedIndex = 0;
             return form;
         }
@@ -40,6 +42,26 @@ namespace IxvaRex.Tests
             form.chkListB_Dossier_Mixage02.SetItemChecked(0, true);
             Fenetre.Appel(form, "chkListB_Dossier_Mixage02_MouseUp", form.chkListB_Dossier_Mixage02, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             return form;
+        }
+
+        // Ce que l'écran montre de la partie visible de la boîte : vrai si un point n'est pas blanc.
+        static bool Affiche(PictureBox box)
+        {
+            Application.DoEvents();
+            Rectangle vue = box.Parent.RectangleToScreen(box.Parent.ClientRectangle);
+            vue.Intersect(box.RectangleToScreen(box.ClientRectangle));
+            using (Bitmap ecran = new Bitmap(vue.Width, vue.Height))
+            {
+                using (Graphics g = Graphics.FromImage(ecran))
+                {
+                    g.CopyFromScreen(vue.Location, Point.Empty, vue.Size);
+                }
+                for (int x = 0; x < vue.Width; x++)
+                    for (int y = 0; y < vue.Height; y++)
+                        if (ecran.GetPixel(x, y).ToArgb() != Color.White.ToArgb())
+                            return true;
+            }
+            return false;
         }
 
         static AGNTile Mixer(Form_principale form, string dossier)
@@ -60,7 +82,8 @@ namespace IxvaRex.Tests
         {
             string app;
             Form_principale form = Preparer(out app);
-            Assert.NotNull(Fenetre.Champ<System.Drawing.Bitmap>(form, "bmp_picb3"));
+            Assert.True(Affiche(form.pictB_preview_mix01));
+            Assert.True(Affiche(form.pictB_previewmixage));
             AGNTile back = Mixer(form, Path.Combine(app, "Merge", "V"));
             Assert.Single(back.GetObjects<AGNRectangularVegetation>());
             Assert.Single(back.GetObjects<AGNGenericBuilding>());

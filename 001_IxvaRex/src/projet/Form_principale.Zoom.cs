@@ -557,7 +557,7 @@ namespace IxvaRex
             {
                 
                 resolution = pictb.Width;
-                Bitmap bmp_final = new Bitmap(resolution, resolution, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                Bitmap bmp_final = new Bitmap(resolution, resolution, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
 
                 var grap = Graphics.FromImage(bmp_final);
