@@ -84,6 +84,13 @@ namespace IxvaRex.Tests
             Form_principale form = Preparer(out app);
             Assert.True(Affiche(form.pictB_preview_mix01));
             Assert.True(Affiche(form.pictB_previewmixage));
+            // un zoom à la molette, puis la dalle choisie de nouveau : l'aperçu repart sans zoom
+            Fenetre.Appel(form, "pictB_previewmixage_MouseEnter", form.pictB_previewmixage, System.EventArgs.Empty);
+            Fenetre.Appel(form, "pictB_previewmixage_MouseWheel", form.pictB_previewmixage, new MouseEventArgs(MouseButtons.None, 0, 300, 300, 120));
+            Assert.NotEqual(621, form.pictB_previewmixage.Width);
+            form.chkListB_Fichiers_Mixage.SelectedIndex = -1;
+            form.chkListB_Fichiers_Mixage.SelectedIndex = 0;
+            Assert.Equal(621, form.pictB_previewmixage.Width);
             AGNTile back = Mixer(form, Path.Combine(app, "Merge", "V"));
             Assert.Single(back.GetObjects<AGNRectangularVegetation>());
             Assert.Single(back.GetObjects<AGNGenericBuilding>());

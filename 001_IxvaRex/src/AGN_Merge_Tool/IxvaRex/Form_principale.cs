@@ -79,7 +79,7 @@ namespace IxvaRex
 					Affichage_mini_picture_AGN_frm(pictB_preview_mix04, AGNList[3], GetFormGroup(AGNList[3])); 
 				}
 			
-				Initilisation_pictb();
+				Initilisation_pictb_mixage();
 			
 				Affichage_mini_picture_AGN_frm(pictB_previewmixage, AGN_Poly_en_cours1, frm_Mixage); 
 				

@@ -97,7 +97,7 @@ namespace IxvaRex
                         Affichage_mini_picture_AGN_frm(pictB_preview_mix04, list_obj_mixage[3], GetFormGroup(list_obj_mixage[3]));
                      }
 
-                     Initilisation_pictb();
+                     Initilisation_pictb_mixage();
                      if (frm_pref.chkB_preview.Checked == true)
                      {
                         if (conversion_en_cours == true || mixage_en_cours == true)
