@@ -363,7 +363,7 @@ namespace IxvaRex
             this.tabCtrl_principale.Controls.Add(this.tabPage_GUID);
             this.tabCtrl_principale.Location = new System.Drawing.Point(0, 30);
             this.tabCtrl_principale.Name = "tabCtrl_principale";
-            this.tabCtrl_principale.Size = new System.Drawing.Size(1008, 646);
+            this.tabCtrl_principale.Size = new System.Drawing.Size(1008, 654);
             this.tabCtrl_principale.SelectedIndexChanged += new System.EventHandler(this.tabCtrl_principale_SelectedIndexChanged);
             this.tabCtrl_principale.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabCtrl_principale_KeyDown);
             // 
@@ -394,7 +394,7 @@ namespace IxvaRex
             this.tabPage_Conversion.Controls.Add(this.panel_preview_finale);
             this.tabPage_Conversion.Location = new System.Drawing.Point(4, 22);
             this.tabPage_Conversion.Name = "tabPage_Conversion";
-            this.tabPage_Conversion.Size = new System.Drawing.Size(1000, 620);
+            this.tabPage_Conversion.Size = new System.Drawing.Size(1000, 628);
             this.tabPage_Conversion.Text = "Conversion";
             // 
             // tabPage_Mixage
@@ -427,7 +427,7 @@ namespace IxvaRex
             this.tabPage_Mixage.Controls.Add(this.panel_previewmixage);
             this.tabPage_Mixage.Location = new System.Drawing.Point(4, 22);
             this.tabPage_Mixage.Name = "tabPage_Mixage";
-            this.tabPage_Mixage.Size = new System.Drawing.Size(1000, 620);
+            this.tabPage_Mixage.Size = new System.Drawing.Size(1000, 628);
             this.tabPage_Mixage.Text = "Mixage";
             // 
             // tabPage_GUID
@@ -437,7 +437,7 @@ namespace IxvaRex
             this.tabPage_GUID.Controls.Add(this.chkListB_Replace);
             this.tabPage_GUID.Location = new System.Drawing.Point(4, 22);
             this.tabPage_GUID.Name = "tabPage_GUID";
-            this.tabPage_GUID.Size = new System.Drawing.Size(1000, 620);
+            this.tabPage_GUID.Size = new System.Drawing.Size(1000, 628);
             this.tabPage_GUID.Text = "GUID";
             // 
             // tabControl_Dossier
@@ -651,7 +651,7 @@ namespace IxvaRex
             // panel_preview_finale
             // 
             this.panel_preview_finale.Controls.Add(this.pictB_preview_finale);
-            this.panel_preview_finale.Location = new System.Drawing.Point(398, 3);
+            this.panel_preview_finale.Location = new System.Drawing.Point(394, 3);
             this.panel_preview_finale.Name = "panel_preview_finale";
             this.panel_preview_finale.Size = new System.Drawing.Size(606, 606);
             this.panel_preview_finale.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -836,52 +836,52 @@ namespace IxvaRex
             // 
             this.pictB_preview_mix01.Location = new System.Drawing.Point(188, 3);
             this.pictB_preview_mix01.Name = "pictB_preview_mix01";
-            this.pictB_preview_mix01.Size = new System.Drawing.Size(150, 150);
+            this.pictB_preview_mix01.Size = new System.Drawing.Size(132, 132);
             this.pictB_preview_mix01.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // pictB_preview_mix02
             // 
-            this.pictB_preview_mix02.Location = new System.Drawing.Point(340, 3);
+            this.pictB_preview_mix02.Location = new System.Drawing.Point(188, 137);
             this.pictB_preview_mix02.Name = "pictB_preview_mix02";
-            this.pictB_preview_mix02.Size = new System.Drawing.Size(150, 150);
+            this.pictB_preview_mix02.Size = new System.Drawing.Size(132, 132);
             this.pictB_preview_mix02.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // pictB_preview_mix03
             // 
-            this.pictB_preview_mix03.Location = new System.Drawing.Point(188, 155);
+            this.pictB_preview_mix03.Location = new System.Drawing.Point(188, 271);
             this.pictB_preview_mix03.Name = "pictB_preview_mix03";
-            this.pictB_preview_mix03.Size = new System.Drawing.Size(150, 150);
+            this.pictB_preview_mix03.Size = new System.Drawing.Size(132, 132);
             this.pictB_preview_mix03.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // pictB_preview_mix04
             // 
-            this.pictB_preview_mix04.Location = new System.Drawing.Point(340, 155);
+            this.pictB_preview_mix04.Location = new System.Drawing.Point(188, 405);
             this.pictB_preview_mix04.Name = "pictB_preview_mix04";
-            this.pictB_preview_mix04.Size = new System.Drawing.Size(150, 150);
+            this.pictB_preview_mix04.Size = new System.Drawing.Size(132, 132);
             this.pictB_preview_mix04.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // rdB_jointure
             // 
-            this.rdB_jointure.Location = new System.Drawing.Point(190, 312);
+            this.rdB_jointure.Location = new System.Drawing.Point(190, 541);
             this.rdB_jointure.Name = "rdB_jointure";
-            this.rdB_jointure.Size = new System.Drawing.Size(290, 17);
+            this.rdB_jointure.Size = new System.Drawing.Size(183, 17);
             this.rdB_jointure.Text = "Merge/<dossier> (jointure)";
             this.rdB_jointure.UseVisualStyleBackColor = true;
             this.rdB_jointure.Checked = true;
             // 
             // rdB_rassembler
             // 
-            this.rdB_rassembler.Location = new System.Drawing.Point(190, 332);
+            this.rdB_rassembler.Location = new System.Drawing.Point(190, 560);
             this.rdB_rassembler.Name = "rdB_rassembler";
-            this.rdB_rassembler.Size = new System.Drawing.Size(290, 17);
+            this.rdB_rassembler.Size = new System.Drawing.Size(183, 30);
             this.rdB_rassembler.Text = "Merge/Resultats (rassembler)";
             this.rdB_rassembler.UseVisualStyleBackColor = true;
             // 
             // btn_mixage
             // 
-            this.btn_mixage.Location = new System.Drawing.Point(188, 358);
+            this.btn_mixage.Location = new System.Drawing.Point(188, 592);
             this.btn_mixage.Name = "btn_mixage";
-            this.btn_mixage.Size = new System.Drawing.Size(302, 32);
+            this.btn_mixage.Size = new System.Drawing.Size(185, 32);
             this.btn_mixage.Text = "Mixage";
             this.btn_mixage.UseVisualStyleBackColor = true;
             this.btn_mixage.Click += new System.EventHandler(this.btn_mixage_Click);
@@ -890,9 +890,9 @@ namespace IxvaRex
             // panel_previewmixage
             // 
             this.panel_previewmixage.Controls.Add(this.pictB_previewmixage);
-            this.panel_previewmixage.Location = new System.Drawing.Point(494, 3);
+            this.panel_previewmixage.Location = new System.Drawing.Point(376, 3);
             this.panel_previewmixage.Name = "panel_previewmixage";
-            this.panel_previewmixage.Size = new System.Drawing.Size(503, 503);
+            this.panel_previewmixage.Size = new System.Drawing.Size(621, 621);
             this.panel_previewmixage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // pictB_previewmixage
@@ -2091,7 +2091,7 @@ namespace IxvaRex
             this.toolStripProgressBar1,
             this.toolStripStatusLabel2,
             this.toolStripStatusLabel3});
-            this.statusStrip1.Location = new System.Drawing.Point(0, 678);
+            this.statusStrip1.Location = new System.Drawing.Point(0, 686);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(1008, 22);
             // 
@@ -2117,7 +2117,7 @@ namespace IxvaRex
             // 
             // Form_principale
             // 
-            this.ClientSize = new System.Drawing.Size(1008, 700);
+            this.ClientSize = new System.Drawing.Size(1008, 708);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.tabCtrl_principale);
             this.Controls.Add(this.btn_about);
