@@ -328,7 +328,7 @@ namespace IxvaRex
                             Filtrage_Masque(AGNobj_final_for_current_tile);
                         }
 
-                        if (frm_limit.chkB_RectVeget_limit.Checked)
+                        if (frm_limit.chkB_RectVeget_limit.Checked || frm_limit.chkB_PolyVeget_limit.Checked)
                         {
                             Filtrage_limit(AGNobj_final_for_current_tile);
                         }
@@ -609,7 +609,7 @@ namespace IxvaRex
                         Filtrage_Masque(AGNobj_final_for_current_tile);
                     }
 
-                    if (frm_limit.chkB_RectVeget_limit.Checked)
+                    if (frm_limit.chkB_RectVeget_limit.Checked || frm_limit.chkB_PolyVeget_limit.Checked)
                     {
                         Filtrage_limit(AGNobj_final_for_current_tile);
                     }

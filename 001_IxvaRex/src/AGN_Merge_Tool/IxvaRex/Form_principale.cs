@@ -355,7 +355,7 @@ namespace IxvaRex
 				Filtrage_Veget(AGN_Poly_en_cours1);
 				Filtrage_Masque(AGN_Poly_en_cours1);
 			}
-			if(frm_limit.chkB_RectVeget_limit.Checked)
+			if(frm_limit.chkB_PolyVeget_limit.Checked)
 				Filtrage_limit(AGN_Poly_en_cours1);
 			
 			if(tabCtrl_principale.SelectedIndex == 0 && frm_pref.chkB_preview.Checked)
@@ -535,7 +535,7 @@ namespace IxvaRex
 				}
 				if(frm_pref.chkB_superpos_VegetOnBuilding.Checked)
 					Filtrage_BuildingOnVeget(AGN_Poly_en_cours1);
-				if(frm_limit.chkB_RectVeget_limit.Checked)
+				if(frm_limit.chkB_RectVeget_limit.Checked || frm_limit.chkB_PolyVeget_limit.Checked)
 					Filtrage_limit(AGN_Poly_en_cours1);
 				if((tabCtrl_principale.SelectedIndex == 0  && frm_pref.chkB_preview.Checked) || (!mixage_en_cours || !conversion_en_cours))
 					MAJ_aff_preview_finale(AGN_Poly_en_cours1, frm_Groupe01);

@@ -23,7 +23,7 @@ namespace IxvaRex
             if (frm_pref.chkB_superpos_VegetOnBuilding.Checked) { Filtrage_BuildingOnVeget(output_AGNobj); }
             if (frm_pref.chkB_GUID_Auto_Veget.Checked) { Filtrage_RectVeget_from_Poly(output_AGNobj); }
             if (frm_pref.chkB_optimise_Masque.Checked) { Filtrage_Masque(output_AGNobj); }
-            if (frm_limit.chkB_RectVeget_limit.Checked) { Filtrage_limit(output_AGNobj); }
+            if (frm_limit.chkB_RectVeget_limit.Checked || frm_limit.chkB_PolyVeget_limit.Checked) { Filtrage_limit(output_AGNobj); }
 
             if (frm_pref.chkB_GUID_Rempl.Checked) { ReplaceGUID(output_AGNobj); }
             if (frm_pref.chkB_buildheight_manuel.Checked) { ReplaceBuildingHeight_Manuel(output_AGNobj); }
@@ -50,7 +50,7 @@ namespace IxvaRex
             if (frm_pref.chkB_superpos_VegetOnBuilding.Checked) { Filtrage_BuildingOnVeget(output_AGNobj); }
             if (frm_pref.chkB_GUID_Auto_Veget.Checked) { Filtrage_RectVeget_from_Poly(output_AGNobj); }
             if (frm_pref.chkB_optimise_Masque.Checked) { Filtrage_Masque(output_AGNobj); }
-            if (frm_limit.chkB_RectVeget_limit.Checked) { Filtrage_limit(output_AGNobj); }
+            if (frm_limit.chkB_RectVeget_limit.Checked || frm_limit.chkB_PolyVeget_limit.Checked) { Filtrage_limit(output_AGNobj); }
 
             if (frm_pref.chkB_GUID_Rempl.Checked) { ReplaceGUID(output_AGNobj); }
             if (frm_pref.chkB_buildheight_manuel.Checked) { ReplaceBuildingHeight_Manuel(output_AGNobj); }

@@ -47,7 +47,7 @@ namespace IxvaRex
                     Filtrage_Masque(AGN_Poly_en_cours1);
                 }
 
-                if (frm_limit.chkB_RectVeget_limit.Checked == true)
+                if (frm_limit.chkB_RectVeget_limit.Checked == true || frm_limit.chkB_PolyVeget_limit.Checked == true)
                 {
                     Filtrage_limit(AGN_Poly_en_cours1);
                 }
