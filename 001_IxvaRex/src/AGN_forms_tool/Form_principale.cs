@@ -41,7 +41,7 @@ namespace IxvaRex
 
             for (int i = 0; i < list_rect_obbox.Count; i++)
             {
-                for (int j = 0; i < list_rect_obbox.Count; i++)
+                for (int j = 0; j < list_rect_obbox.Count; j++)
                 {
                     list_rect_obbox[i].AABB.Collision_AABB(list_rect_obbox[j].AABB);
                 }
@@ -277,7 +277,8 @@ namespace IxvaRex
                 int rh = (int)((((double)n_rh) / ((double)nt)) * limit);
                 int lo = (int)((((double)n_lo) / ((double)nt)) * limit);
                 System.Random rnd = new System.Random();
-                poly_en_cours.list_RectangularVegetation = poly_en_cours.list_RectangularVegetation.OrderBy(x => rnd.Next()).Take(v_to_r - v_to_p).ToList();
+                poly_en_cours.list_RectangularVegetation = poly_en_cours.list_RectangularVegetation.OrderBy(x => rnd.Next()).Take(v_to_r).ToList();
+                poly_en_cours.list_PolyVegetation = poly_en_cours.list_PolyVegetation.OrderBy(x => rnd.Next()).Take(v_to_p).ToList();
                 poly_en_cours.list_PolyBuilding = poly_en_cours.list_PolyBuilding.OrderBy(x => rnd.Next()).Take(pb).ToList();
                 poly_en_cours.list_GenericBuilding = poly_en_cours.list_GenericBuilding.OrderBy(x => rnd.Next()).Take(gb).ToList();
                 poly_en_cours.list_RowHouse = poly_en_cours.list_RowHouse.OrderBy(x => rnd.Next()).Take(rh).ToList();
