@@ -246,6 +246,9 @@ namespace QuareLor
         {
 
             BuildingHeight = new BuildingHeight();
+            VegetationClasses = new Vegetation();
+            VegetationDensity = new Vegetation();
+            VegetationHeights = new VegetationHeights();
             list_PolyVegetation = new List<ligne_AGNPolyVegetation>();
             list_RectangularVegetation = new List<ligne_AGNRectangularVegetation>();
             list_GenericBuilding = new List<ligne_AGNGenericBuilding>();
@@ -269,7 +272,10 @@ namespace QuareLor
 
                 // ca peut etre long
 
-                list_balises(str_xml_reader, "BuildingHeightData");
+                if (str_xml_reader.IndexOf("<BuildingHeightData>") != -1)
+                {
+                    list_balises(str_xml_reader, "BuildingHeightData");
+                }
 
                 // list ligne de chaque elementt du .xml
                 List<index_balise> list_ligne_vegetationList_vegetation = new List<index_balise>();
@@ -1426,8 +1432,9 @@ namespace QuareLor
                         int itmp = rnd_repeat.Next(1, _inv_tolerance);
                         if (itmp == 1)
                         {
-                            ligne_rect_en_cours.GUID = guidtmp;
-                            __list_Rect_vegetation_FINAL.Add(ligne_rect_en_cours);
+                            ligne_AGNRectangularVegetation ligne_copie = Copie_ligne_RectVeget(ligne_rect_en_cours);
+                            ligne_copie.GUID = guidtmp;
+                            __list_Rect_vegetation_FINAL.Add(ligne_copie);
                         }
                     }
                     g.Clear(_col_white);
@@ -1441,6 +1448,16 @@ namespace QuareLor
             bmp_en_cours.Dispose();
             list_RectangularVegetation.AddRange(__list_Rect_vegetation_FINAL);
             this.list_PolyVegetation.Clear();
+        }
+        private ligne_AGNRectangularVegetation Copie_ligne_RectVeget(ligne_AGNRectangularVegetation ligne)
+        {
+            BinaryFormatter BF = new BinaryFormatter();
+            using (MemoryStream ms = new MemoryStream())
+            {
+                BF.Serialize(ms, ligne);
+                ms.Position = 0;
+                return (ligne_AGNRectangularVegetation)BF.Deserialize(ms);
+            }
         }
         public void Replace_Vegetation_old(List<ligne_AGNRectangularVegetation> tree_grid, int _resolution, int _inv_tolerance)
         {
@@ -2125,7 +2142,7 @@ namespace QuareLor
             AGN_finale.list_RectangularVegetation = new List<ligne_AGNRectangularVegetation>();
             AGN_finale.list_PolyVegetation = new List<ligne_AGNPolyVegetation>();
             AGN_finale.list_LibraryObject = new List<ligne_AGNLibraryObject>();
-            AGN_finale.list_PolyBuilding = new List<ligne_AGNPolyBuilding>();
+            AGN_finale.list_PolyBuilding = this.list_PolyBuilding;
             AGN_finale.list_RowHouse = new List<ligne_AGNRowHouse>();
 
             int maxImgSize = masque_bitmap.Width;
