@@ -183,7 +183,7 @@ namespace IxvaRex
 
         void file_Agn2xml(string chem_fichier, string nom_fichier)
         {
-            while (!System.IO.File.Exists(chem_fichier.Substring(0, chem_fichier.Length - 3) + "xml"))
+            if (!System.IO.File.Exists(chem_fichier.Substring(0, chem_fichier.Length - 3) + "xml"))
             {
                 try
                 {
