@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace KML_Zenreza
 {
@@ -32,7 +33,7 @@ namespace KML_Zenreza
             result += "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\r\n";
             result += "<kml xmlns=\"http://www.opengis.net/kml/2.2\" xmlns:gx=\"http://www.google.com/kml/ext/2.2\" xmlns:kml=\"http://www.opengis.net/kml/2.2\" xmlns:atom=\"http://www.w3.org/2005/Atom\">\r\n";
             result += "<Document>\r\n";
-            result += "\t<name>" + this.name + "</name>\r\n";
+            result += "\t<name>" + System.Security.SecurityElement.Escape(this.name) + "</name>\r\n";
             result += "\t<open>" + this.open + "</open>\r\n";
             foreach(Style sty in this.list_Style)
             {
@@ -48,8 +49,6 @@ namespace KML_Zenreza
                 {
                     result += fldr.toTxt();
                 }
-                result += "</Document>\r\n";
-                result += "</kml>\r\n";
             }
 
             if (list_folder_parent != null && list_folder_parent.Count > 0)
@@ -58,9 +57,9 @@ namespace KML_Zenreza
                 {
                     result += fldr_p.ToTxt();
                 }
-                result += "</Document>\r\n";
-                result += "</kml>\r\n";
             }
+            result += "</Document>\r\n";
+            result += "</kml>\r\n";
             return result;
         }
          
@@ -80,8 +79,11 @@ namespace KML_Zenreza
             this.id = id;
             Iconstyle = new IconStyle(scale_icon, color_icon, "http://maps.google.com/mapfiles/kml/pushpin/ylw-pushpin.png", 20, 2, "pixels", "pixels");
             if(value>=0) this.PolyStyle = new PolyStyle(color_poly, value, type);
+            else this.PolyStyle = new PolyStyle("", 0, "empty");
             if (width>=0) this.LineStyle = new LineStyle(color_line, width);
+            else this.LineStyle = new LineStyle("", 0);
             if (scale_label >= 0) this.LabelStyle = new LabelStyle(color_label, scale_label);
+            else this.LabelStyle = new LabelStyle("", 0);
         }
         public Style(string id,IconStyle IconStyle,PolyStyle PolyStyle) 
         {
@@ -124,7 +126,7 @@ namespace KML_Zenreza
             {
                 result += "\t\t\t<color>" + Iconstyle.color + "</color>\r\n";
             }
-            result += "\t\t\t<scale>" + Iconstyle.scale + "</scale>\r\n";
+            result += "\t\t\t<scale>" + Iconstyle.scale.ToString(CultureInfo.InvariantCulture) + "</scale>\r\n";
             result += "\t\t\t<Icon>\r\n";
             result += "\t\t\t\t<href>" + Iconstyle.icon_href + "</href>\r\n";
             result += "\t\t\t</Icon>\r\n";
@@ -134,7 +136,7 @@ namespace KML_Zenreza
             {
                 result += "\t\t<LabelStyle>\r\n";
                 result += "\t\t\t<color>" + this.LabelStyle.color + "</color>\r\n";
-                result += "\t\t\t<scale>" + this.LabelStyle.scale + "</scale>\r\n";
+                result += "\t\t\t<scale>" + this.LabelStyle.scale.ToString(CultureInfo.InvariantCulture) + "</scale>\r\n";
                 result += "\t\t</LabelStyle>\r\n";
             }
             if (this.LineStyle.color.Length > 0)
@@ -224,7 +226,7 @@ namespace KML_Zenreza
         {
             string result = "";
             result += "\t<Folder>\r\n";
-            result += "\t\t<name>" + this.name + "</name>\r\n";
+            result += "\t\t<name>" + System.Security.SecurityElement.Escape(this.name) + "</name>\r\n";
             result += "\t\t<open>" + open + "</open>\r\n";
             result += "\t\t<visibility>" + visibility + "</visibility>\r\n";
             foreach (Folder fldr in this.list_folder)
@@ -258,7 +260,7 @@ namespace KML_Zenreza
         {
             string result = "";
             result += "\t<Folder>\r\n";
-            result += "\t\t<name>" + this.name + "</name>\r\n";
+            result += "\t\t<name>" + System.Security.SecurityElement.Escape(this.name) + "</name>\r\n";
             result += "\t\t<open>" + open + "</open>\r\n";
             result += "\t\t<visibility>" + visibility + "</visibility>\r\n";
             foreach (Placemark plm in this.list_Placemark)
@@ -273,7 +275,7 @@ namespace KML_Zenreza
         {
             string result = "";
             result += "\t\t<Folder>\r\n";
-            result += "\t\t\t<name>" + this.name + "</name>\r\n";
+            result += "\t\t\t<name>" + System.Security.SecurityElement.Escape(this.name) + "</name>\r\n";
             result += "\t\t\t<open>" + open + "</open>\r\n";
             result += "\t\t\t<visibility>" + visibility + "</visibility>\r\n";
             foreach (Placemark plm in this.list_Placemark)
@@ -347,7 +349,7 @@ namespace KML_Zenreza
         {
             string result = "";
             result += "\t\t<Placemark>\r\n";
-            result += "\t\t\t<name>" + this.name + "</name>\r\n";
+            result += "\t\t\t<name>" + System.Security.SecurityElement.Escape(this.name) + "</name>\r\n";
             result += "\t\t\t<styleUrl>" + this.styleUrl + "</styleUrl>\r\n";
             if (this.LineString != null)
             {
