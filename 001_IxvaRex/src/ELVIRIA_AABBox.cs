@@ -121,7 +121,7 @@ namespace QuareLor
         public bool Contain_Geo_Point(PointF geo_point)
         {
             if (geo_point.X >= geo_A.X && geo_point.X < geo_A.X + geo_W)
-                if (geo_point.Y >= geo_A.Y && geo_point.Y < geo_A.Y + geo_H)
+                if (geo_point.Y >= Math.Min(geo_A.Y, geo_A.Y + geo_H) && geo_point.Y < Math.Max(geo_A.Y, geo_A.Y + geo_H))
                     return true;
 
             return false;
@@ -158,9 +158,9 @@ namespace QuareLor
                 return false;
             if (geo_box.geo_A.X + geo_box.geo_W <= geo_A.X)
                 return false;
-            if (geo_box.geo_A.Y >= geo_A.Y + geo_H)
+            if (Math.Min(geo_box.geo_A.Y, geo_box.geo_A.Y + geo_box.geo_H) >= Math.Max(geo_A.Y, geo_A.Y + geo_H))
                 return false;
-            if (geo_box.geo_A.Y + geo_box.geo_H < geo_A.Y)
+            if (Math.Max(geo_box.geo_A.Y, geo_box.geo_A.Y + geo_box.geo_H) < Math.Min(geo_A.Y, geo_A.Y + geo_H))
                 return false;
             return true;
         }
