@@ -240,9 +240,13 @@ namespace QuareLor
                 return false;
             if (geo_box.geo_A.X + geo_box.geo_W <= geo_A.X)
                 return false;
-            if (geo_box.geo_A.Y >= geo_A.Y + geo_H)
+            double selfMinY = Math.Min(geo_A.Y, geo_A.Y + geo_H);
+            double selfMaxY = Math.Max(geo_A.Y, geo_A.Y + geo_H);
+            double boxMinY = Math.Min(geo_box.geo_A.Y, geo_box.geo_A.Y + geo_box.geo_H);
+            double boxMaxY = Math.Max(geo_box.geo_A.Y, geo_box.geo_A.Y + geo_box.geo_H);
+            if (boxMinY >= selfMaxY)
                 return false;
-            if (geo_box.geo_A.Y + geo_box.geo_H < geo_A.Y)
+            if (boxMaxY < selfMinY)
                 return false;
             return true;
         }
