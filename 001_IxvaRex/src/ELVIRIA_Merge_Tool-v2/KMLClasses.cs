@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 namespace KML_Zenreza
 {
 
@@ -35,7 +36,7 @@ namespace KML_Zenreza
 				st += ("\t\t\t<color>" + color + "</color>\r\n");
 			}
 
-			st += ("\t\t\t<scale>" + scale + "</scale>\r\n");
+			st += ("\t\t\t<scale>" + scale.ToString(CultureInfo.InvariantCulture) + "</scale>\r\n");
 			st += ("\t\t\t<Icon>\r\n");
 			st += ("\t\t\t\t<href>" + icon_href + "</href>\r\n");
 			st += ("\t\t\t</Icon>\r\n");
@@ -281,7 +282,7 @@ namespace KML_Zenreza
 		public string toTxt()
 		{
 			string st = "";
-			st = st + x + "," + y + "," + altitude + " ";
+			st = st + x.ToString(CultureInfo.InvariantCulture) + "," + y.ToString(CultureInfo.InvariantCulture) + "," + altitude.ToString(CultureInfo.InvariantCulture) + " ";
 			return st;
 		}
 	}
