@@ -110,20 +110,20 @@ namespace IxvaRex
             KmzFile kmz;
             KmlFile kml;
             Zenreza.PolyKml.Poly_kml_group pk_g = new Zenreza.PolyKml.Poly_kml_group();
-            if (kml_path.IndexOf("kml") != -1)
+            if (System.IO.Path.GetExtension(kml_path).Equals(".kml", StringComparison.OrdinalIgnoreCase))
             {
                 kml = KmlFile.Load(kml_path);
             }
             else
             {
-                if (kml_path.IndexOf("kmz") != -1)
+                if (System.IO.Path.GetExtension(kml_path).Equals(".kmz", StringComparison.OrdinalIgnoreCase))
                 {
                     kmz = KmzFile.Open(kml_path);
                     kml = KmlFile.LoadFromKmz(kmz);
                 }
                 else
                 {
-                    return null;
+                    return pk_g;
                 }
             }
 
