@@ -116,7 +116,7 @@ namespace IxvaRex
             //  lecture du nom du fichier FVFR idem format FSEaarthtile
             int premier = 0;        // pointe premier argument "_"
             int last = 0;           // pointe deuxieme argument "_"
-            premier = FVFRfilename.IndexOf("_", premier + 1);
+            premier = FVFRfilename.IndexOf("img_", 0) + 3;
             last = FVFRfilename.IndexOf("_", premier + 1);
             string argument_1 = FVFRfilename.Substring(premier + 1, last - premier - 1);        //longitude
 
