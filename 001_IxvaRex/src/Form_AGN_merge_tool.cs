@@ -259,8 +259,8 @@ namespace IxvaRex
 
 
 
-			double v1_sec = Math.Round(AGNobj.Latitude.Sec, 2);
-			double u1_sec = Math.Round(AGNobj.Longitude.Sec, 2);
+			double v1_sec = Math.Round(AGNobj.GetCoinSupGauche_latitude().Sec, 2);
+			double u1_sec = Math.Round(AGNobj.GetCoinSupGauche_longitude().Sec, 2);
 			str += "ExcludeNWLat" + num + "            = " + AGNobj.GetCoinSupGauche_latitude().Deg + "deg " + AGNobj.GetCoinSupGauche_latitude().Min + "min " + v1_sec + "sec " + compasy_nom + "\r\n";
 			str += "ExcludeNWLon" + num + "            = " + AGNobj.GetCoinSupGauche_longitude().Deg + "deg " + AGNobj.GetCoinSupGauche_longitude().Min + "min " + u1_sec + "sec " + compasx_nom + "\r\n";
 
