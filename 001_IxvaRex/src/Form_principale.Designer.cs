@@ -359,7 +359,7 @@ namespace IxvaRex
         /// </summary>
         private void btn_preview_Click(Object sender, EventArgs e)
         {
-            if (chkListB_Fichiers_Mixage.CheckedItems.Count < 1 || chkListB_Fichiers_Mixage.SelectedItem != null)
+            if (tabCtrl_principale.SelectedIndex == 1 && chkListB_Fichiers_Mixage.CheckedItems.Count < 1)
             {
                 return;
             }
