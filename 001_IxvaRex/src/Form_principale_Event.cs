@@ -184,7 +184,7 @@ namespace IxvaRex
 				frm_pref.chkB_preview.Checked=false;
 			}
 			
-			if(DefaultParametres.Sections[1].Parametres[3].Values[12].IndexOf("True")!=-1)
+			if(DefaultParametres.Sections[1].Parametres[3].Values.Count>12 && DefaultParametres.Sections[1].Parametres[3].Values[12].IndexOf("True")!=-1)
 			{
 				frm_pref.chkB_Replace_Veget.Checked=true;
 			}
@@ -378,6 +378,10 @@ namespace IxvaRex
 			DefaultParametres.Sections[1].Parametres[3].Values[8]=frm_pref.chkB_optimise_Veget.Checked.ToString();
 			DefaultParametres.Sections[1].Parametres[3].Values[9]=frm_pref.chkB_RowHouseTexture_manuel.Checked.ToString();
 			DefaultParametres.Sections[1].Parametres[3].Values[10]=frm_pref.chkB_superpos_VegetOnBuilding.Checked.ToString();
+			while(DefaultParametres.Sections[1].Parametres[3].Values.Count<13)
+			{
+				DefaultParametres.Sections[1].Parametres[3].Values.Add(false.ToString());
+			}
 			DefaultParametres.Sections[1].Parametres[3].Values[11]=frm_pref.chkB_preview.Checked.ToString();
 			DefaultParametres.Sections[1].Parametres[3].Values[12]=frm_pref.chkB_Replace_Veget.Checked.ToString();
 							
