@@ -29,6 +29,7 @@ namespace IxvaRex
         {
             EvviRex.Autogen.AGNTile agn_tuile_evmetor = new EvviRex.Autogen.AGNTile();
             bool AGN_decodee_ok = false;
+            int AGN_tentatives = 0;
             Autogen.AGNDecoder agn_decode = new Autogen.AGNDecoder();
 
             QuareLor.AGN_objet agn_tuile_zenreza = new QuareLor.AGN_objet();
@@ -41,7 +42,12 @@ namespace IxvaRex
                     agn_tuile_evmetor = agn_decode.Decode(chem_fichier);
                     AGN_decodee_ok = true;
                 }
-                catch (InvalidCastException) { }
+                catch (InvalidCastException)
+                {
+                    AGN_tentatives++;
+                    if (AGN_tentatives >= 3)
+                        throw;
+                }
             }
 
             List<EvviRex.Autogen.AGNObject> list_PolyVegetation = new List<EvviRex.Autogen.AGNObject>();
