@@ -69,6 +69,7 @@ namespace QuareLor
         private float cote_Long = 0.0146484375f;
         private float cote_Lat = 0.010986328f;
         private double decallage = 1e-06;
+        private static Random R = new Random();
 
         private void Get_AABBox()
         {
@@ -223,8 +224,15 @@ namespace QuareLor
         public bool Contain_Point(PointD _point)
         {
             PointD O = new PointD();
-            Random R = new Random();
-            O.X = 100 + R.Next(0, 10);
+            double minX = 0;
+            for (int k = 0; k < Count; k++)
+            {
+                if (Points[k].X < minX)
+                {
+                    minX = Points[k].X;
+                }
+            }
+            O.X = minX - 100 - R.Next(0, 10);
             O.Y = 100 + R.Next(0, 10);
             int nb_intersection = 0;
             for (int i = 0; i < Count; i++)
@@ -243,6 +251,10 @@ namespace QuareLor
                 else
                 {
                     B = Points[i + 1];
+                }
+                if (A.X == B.X && A.Y == B.Y)
+                {
+                    continue;
                 }
                 int intersect = 0;
                 intersect = intersect_segment(A, B, O, _point);
@@ -268,7 +280,6 @@ namespace QuareLor
         public bool Contain_Geo_Point(PointD Geo_point)
         {
             PointD O = new PointD();
-            Random R = new Random();
             O.X = 100 + R.Next(0, 10);
             O.Y = 100 + R.Next(0, 10);
             int nb_intersection = 0;
@@ -289,6 +300,10 @@ namespace QuareLor
                 else
                 {
                     B = Geo_Points[i + 1];
+                }
+                if (A.X == B.X && A.Y == B.Y)
+                {
+                    continue;
                 }
                 int intersect = 0;
                 intersect = intersect_segment(A, B, O, Geo_point);
