@@ -278,9 +278,9 @@ namespace IxvaRex
             all_trad = all_trad + " Words=";
             for (int i = 0; i < Phrases.Length; i++)
             {
-                if (Phrases[i] == null || Phrases[i].Length <= 1)
-                    continue;
-                all_trad = all_trad + Phrases[i] + ",";
+                all_trad = all_trad + Phrases[i];
+                if (i < Phrases.Length - 1)
+                    all_trad = all_trad + ",";
             }
             all_trad = all_trad + "\n";
             all_trad = all_trad + " Titles=" + frm_about.Text + "," + frm_pref.Text + "," + frm_Groupe01.Text + "," + frm_Groupe02.Text + ","
