@@ -477,7 +477,8 @@ namespace IxvaRex
                 while (t.index_next != -1)
                 {
                     t = balise2index(stg_inter_balise, balise, i);
-                    list_index.Add(t);
+                    if (t.index_debut != -1)
+                        list_index.Add(t);
                     i = t.index_fin; ;
                 }
 
@@ -512,6 +513,12 @@ namespace IxvaRex
                 index_balise _index_balise = new index_balise();
                 _index_balise.nom = balise;
                 _index_balise.index_debut = stgAtrier.IndexOf("<" + balise, index_recherche);
+                if (_index_balise.index_debut == -1)
+                {
+                    _index_balise.index_fin = -1;
+                    _index_balise.index_next = -1;
+                    return _index_balise;
+                }
 
                 _index_balise.index_fin = stgAtrier.IndexOf("</" + balise + ">", _index_balise.index_debut);
 
