@@ -197,16 +197,16 @@ namespace IxvaRex
                 string temp_stg = "";
                 pos_2 = sous_stg.IndexOf(",", pos_1 + 1);
                 temp_stg = sous_stg.Substring(pos_1, pos_2 - pos_1);
-                p3d.X = double.Parse(temp_stg);
+                p3d.X = double.Parse(temp_stg, System.Globalization.CultureInfo.InvariantCulture);
                 pos_1 = pos_2 + 1;
                 pos_2 = sous_stg.IndexOf(",", pos_1 + 1);
                 temp_stg = sous_stg.Substring(pos_1, pos_2 - pos_1);
 
-                p3d.Y = double.Parse(temp_stg);
+                p3d.Y = double.Parse(temp_stg, System.Globalization.CultureInfo.InvariantCulture);
                 pos_1 = pos_2 + 1;
                 pos_2 = sous_stg.IndexOf(",", pos_1 + 1);
                 temp_stg = sous_stg.Substring(pos_1, sous_stg.Length - pos_1);
-                p3d.Z = double.Parse(sous_stg.Substring(pos_1, sous_stg.Length - pos_1));
+                p3d.Z = double.Parse(sous_stg.Substring(pos_1, sous_stg.Length - pos_1), System.Globalization.CultureInfo.InvariantCulture);
 
                 liste_Point3d.Add(p3d);
 
@@ -282,16 +282,16 @@ namespace IxvaRex
                 string temp_stg = "";
                 pos_2 = sous_stg.IndexOf(",", pos_1 + 1);
                 temp_stg = sous_stg.Substring(pos_1, pos_2 - pos_1);
-                p3d.X = double.Parse(temp_stg);
+                p3d.X = double.Parse(temp_stg, System.Globalization.CultureInfo.InvariantCulture);
                 pos_1 = pos_2 + 1;
                 pos_2 = sous_stg.IndexOf(",", pos_1 + 1);
                 temp_stg = sous_stg.Substring(pos_1, pos_2 - pos_1);
 
-                p3d.Y = double.Parse(temp_stg);
+                p3d.Y = double.Parse(temp_stg, System.Globalization.CultureInfo.InvariantCulture);
                 pos_1 = pos_2 + 1;
                 pos_2 = sous_stg.IndexOf(",", pos_1 + 1);
                 temp_stg = sous_stg.Substring(pos_1, sous_stg.Length - pos_1);
-                p3d.Z = double.Parse(sous_stg.Substring(pos_1, sous_stg.Length - pos_1));
+                p3d.Z = double.Parse(sous_stg.Substring(pos_1, sous_stg.Length - pos_1), System.Globalization.CultureInfo.InvariantCulture);
 
                 liste_Point3d.Add(p3d);
 
@@ -472,7 +472,7 @@ namespace IxvaRex
             stg_temp = stg_temp + ".";
             compteur = compteur + 2;
             stg_temp = stg_temp + FSearthtile_filename.Substring(compteur, 2);
-            Lat_1_sec = Double.Parse(stg_temp);
+            Lat_1_sec = Double.Parse(stg_temp, System.Globalization.CultureInfo.InvariantCulture);
 
 
             compteur = FSearthtile_filename.IndexOf("_", compteur) + 1;
@@ -486,7 +486,7 @@ namespace IxvaRex
             stg_temp = stg_temp + ".";
             compteur = compteur + 2;
             stg_temp = stg_temp + FSearthtile_filename.Substring(compteur, 2);
-            Lat_2_sec = Double.Parse(stg_temp);
+            Lat_2_sec = Double.Parse(stg_temp, System.Globalization.CultureInfo.InvariantCulture);
 
 
             compteur = FSearthtile_filename.IndexOf("_", compteur) + 1;
@@ -500,7 +500,7 @@ namespace IxvaRex
             stg_temp = stg_temp + ".";
             compteur = compteur + 2;
             stg_temp = stg_temp + FSearthtile_filename.Substring(compteur, 2);
-            Long_1_sec = Double.Parse(stg_temp);
+            Long_1_sec = Double.Parse(stg_temp, System.Globalization.CultureInfo.InvariantCulture);
 
 
             compteur = FSearthtile_filename.IndexOf("_", compteur) + 1;
@@ -514,7 +514,7 @@ namespace IxvaRex
             stg_temp = stg_temp + ".";
             compteur = compteur + 2;
             stg_temp = stg_temp + FSearthtile_filename.Substring(compteur, 2);
-            Long_2_sec = Double.Parse(stg_temp);
+            Long_2_sec = Double.Parse(stg_temp, System.Globalization.CultureInfo.InvariantCulture);
 
 
             AGN_Location_Zenreza.Coordinates lat_1 = new AGN_Location_Zenreza.Coordinates(Lat_1_deg, Lat_1_min, Lat_1_sec, "latitude", Lat_1_Part);
