@@ -166,13 +166,13 @@ namespace AGN_Location_Zenreza
         // retourner les infos pour le centre de ls dalle
         public Coordinates GetCentre_latitude()
         {
-            Coordinates Centre = new Coordinates(this.Latitude.Decimal - this.cote_Lat / 2.0, "latitude");
+            Coordinates Centre = new Coordinates(GetCoinSupGauche_latitude().Decimal - this.cote_Lat / 2.0, "latitude");
             return Centre;
         }
 
         public Coordinates GetCentre_longitude()
         {
-            Coordinates Centre = new Coordinates(Longitude.Decimal + this.cote_Long / 2.0, "longitude");
+            Coordinates Centre = new Coordinates(GetCoinSupGauche_longitude().Decimal + this.cote_Long / 2.0, "longitude");
             return Centre;
         }
 
@@ -267,17 +267,14 @@ namespace AGN_Location_Zenreza
 
             for (int i = -n; i < (n + 1); i++)
             {
-                if (i == -n || i == n)
+                C_lat.Decimal = this.GetCentre_latitude().Decimal + (i * cote_Lat);
+                for (int j = -n; j < (n + 1); j++)
                 {
-                    C_lat.Decimal = this.GetCentre_latitude().Decimal + (i * cote_Lat);
-                    for (int j = -n; j < (n + 1); j++)
+                    if (i == -n || i == n || j == -n || j == n)
                     {
-                        if (j == -n || j == n)
-                        {
-                            C_long.Decimal = this.GetCentre_longitude().Decimal + (j * cote_Long);
-                            dalle = new AGN_location(C_lat.Decimal, C_long.Decimal);
-                            ListeDalle.Add(dalle);
-                        }
+                        C_long.Decimal = this.GetCentre_longitude().Decimal + (j * cote_Long);
+                        dalle = new AGN_location(C_lat.Decimal, C_long.Decimal);
+                        ListeDalle.Add(dalle);
                     }
                 }
 
