@@ -71,6 +71,7 @@ namespace IxvaRex
             string stg = stg_en_cours;
             int ind_debut = stg.IndexOf("{", 0);
             int ind_fin = stg.IndexOf("}", 0);
+            if (ind_fin < 0) { ind_fin = stg.Length; }
             string GetGuid = stg.Substring(ind_debut + 1, ind_fin - ind_debut - 1);
             return GetGuid;
         }
