@@ -118,11 +118,11 @@ namespace QuareLor
             Point2 = new PointF(x2, y2);
 
             x3 = VecteurNorm.X * depth + Point2.X;
-            y3 = VecteurNorm.Y * depth - Point2.Y;
+            y3 = VecteurNorm.Y * depth + Point2.Y;
             Point3 = new PointF(x3, y3);
 
             x4 = VecteurNorm.X * depth + Point1.X;
-            y4 = VecteurNorm.Y * depth - Point1.Y;
+            y4 = VecteurNorm.Y * depth + Point1.Y;
             Point4 = new PointF(x4, y4);
 
             Points = new PointF[] { Point1, Point2, Point3, Point4 };
@@ -726,6 +726,7 @@ namespace QuareLor
     {
         private float cote_Long = 0.0146484375f;
         private float cote_Lat = 0.010986328f;
+        private static Random aleatoire_partage = new Random();
         public AGN_Polygon(PointF[] Points, String Type)
         {
             if (Type == "geo")
@@ -859,7 +860,7 @@ namespace QuareLor
         public Boolean Contain_Point(PointF _point)
         {
             PointF middle = new PointF();
-            Random aleatoire = new Random();
+            Random aleatoire = aleatoire_partage;
             middle.X = 100 + aleatoire.Next(0, 10);
             middle.Y = 100 + aleatoire.Next(0, 10);
 
@@ -902,7 +903,7 @@ namespace QuareLor
         public Boolean Contain_Geo_Point(PointF Geo_point)
         {
             PointF middle = new PointF();
-            Random aleatoire = new Random();
+            Random aleatoire = aleatoire_partage;
             middle.X = 100 + aleatoire.Next(0, 10);
             middle.Y = 100 + aleatoire.Next(0, 10);
 
