@@ -346,17 +346,14 @@ namespace IxvaRex
 
             for (int y = -nb; y < nb + 1; y++)
             {
-                if (y == -nb || y == nb)
+                coord.Decimal = agn_loc.GetCentre_latitude().Decimal + y * factor2;
+                for (int x = -nb; x < nb + 1; x++)
                 {
-                    coord.Decimal = agn_loc.GetCentre_latitude().Decimal + y * factor2;
-                    for (int x = -nb; x < nb + 1; x++)
+                    if (x == -nb || x == nb || y == -nb || y == nb)
                     {
-                        if (x == -nb || x == nb)
-                        {
-                            coord2.Decimal = agn_loc.GetCentre_longitude().Decimal + x * factor;
-                            agn_loc2 = new AGN_location(coord.Decimal, coord2.Decimal);
-                            list_filtre_agn_loc.Add(agn_loc2);
-                        }
+                        coord2.Decimal = agn_loc.GetCentre_longitude().Decimal + x * factor;
+                        agn_loc2 = new AGN_location(coord.Decimal, coord2.Decimal);
+                        list_filtre_agn_loc.Add(agn_loc2);
                     }
                 }
             }
