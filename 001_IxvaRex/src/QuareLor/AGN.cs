@@ -91,8 +91,8 @@ namespace QuareLor
                 PointF a = list_point[poly];
                 PointF b;
                 if (poly == 3) { b = list_point[0]; }
-                else { 
-                    b = list_point[poly + 1];
+                { 
+                    b = list_point[(poly + 1) % 4];
                     
                     Vector AB = new Vector();
                     Vector AM = new Vector();
@@ -118,9 +118,8 @@ namespace QuareLor
                 PointF a = list_point[poly];
                 PointF b;
                 if (poly == 3) { b = list_point[0]; }
-                else
                 {
-                    b = list_point[poly + 1];
+                    b = list_point[(poly + 1) % 4];
 
                     Vector AB = new Vector();
                     Vector AM = new Vector();
@@ -223,9 +222,8 @@ namespace QuareLor
                 PointD a = list_point[poly];
                 PointD b;
                 if (poly == 3) { b = list_point[0]; }
-                else
                 {
-                    b = list_point[poly + 1];
+                    b = list_point[(poly + 1) % 4];
 
                     Vector AB = new Vector();
                     Vector AM = new Vector();
@@ -251,9 +249,8 @@ namespace QuareLor
                 PointD a = list_point[poly];
                 PointD b;
                 if (poly == 3) { b = list_point[0]; }
-                else
                 {
-                    b = list_point[poly + 1];
+                    b = list_point[(poly + 1) % 4];
 
                     Vector AB = new Vector();
                     Vector AM = new Vector();
@@ -292,7 +289,7 @@ namespace QuareLor
             float val1, val2;
             val1 = Points1.X - Points2.X;
             val2 = Points1.Y - Points2.Y;
-            if ((val1 + val2) != 0)
+            if (val1 != 0 || val2 != 0)
                 retour = System.Math.Sqrt(val1 * val1 + val2 * val2);
             return (float)retour;
         }
