@@ -105,7 +105,7 @@ namespace IxvaRex
             DeleteFileInDir(appPath + "\\" + rep_dalle, "*.xml");
 
             //--message de confirmation
-            string phrase = string.Format(Phrases[5], rep_merge, rep_convert);
+            string phrase = string.Format(Phrases[4], rep_merge, rep_convert);
             DialogResult DR2 = MessageBox.Show(phrase, Phrases[4], MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             if (DR2 == DialogResult.OK)
             {
@@ -384,7 +384,7 @@ namespace IxvaRex
             {
                 StreamReader srFichierConvert = new StreamReader(chem_fichier_txt, System.Text.Encoding.Default);
                 string stgEnCours = srFichierConvert.ReadLine();
-                int Junk_found = stgEnCours.IndexOf("is not a supported AGN file");
+                int Junk_found = stgEnCours == null ? 0 : stgEnCours.IndexOf("is not a supported AGN file");
                 srFichierConvert.Close();
                 srFichierConvert.Dispose();
                 if (Junk_found == -1) result = true;
