@@ -389,6 +389,7 @@ namespace IxvaRex
 
         private void lstV_Guid_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (frm_guid_lst.lstV_Guid.FocusedItem == null) return;
             int index = frm_guid_lst.lstV_Guid.FocusedItem.Index;
             txtB_Guid_Nom_en_cours.Text = frm_guid_lst.lstV_Guid.Items[index].Text;
             txtB_Guid_Guid_en_cours.Text = "{" + frm_guid_lst.lstV_Guid.Items[index].SubItems[1].Text + "}";
