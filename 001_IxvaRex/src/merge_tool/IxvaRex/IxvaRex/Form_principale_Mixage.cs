@@ -168,7 +168,7 @@ namespace IxvaRex
                            }
                         }
 
-                        if (rdB_jointure.Checked == true)
+                        if (rdB_jointure.Checked == true && File.Exists(dest_txt2agn + "\\" + AGN_par_dossier1.Nom_Long))
                         {
                            foreach (string s1 in AGN_par_dossier1.List_Dossiers)
                            {
@@ -182,7 +182,7 @@ namespace IxvaRex
                               File.Copy(sfile, sdir2, true);
                            }
                         }
-                        if (rdB_rassembler.Checked == true)
+                        if (rdB_rassembler.Checked == true && File.Exists(dest_txt2agn + "\\" + AGN_par_dossier1.Nom_Long))
                         {
                            if (!Directory.Exists(appPath + "\\" + rep_merge + "\\" + "Resultats"))
                            {
