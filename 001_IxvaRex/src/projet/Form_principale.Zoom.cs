@@ -371,6 +371,7 @@ namespace IxvaRex
                             {
                                 System.Drawing.Image img = System.Drawing.Image.FromFile(itf);
                                 bmp_bg = new Bitmap(img);
+                                img.Dispose();
                             }
                         }
                         if (bmp_bg != null)
@@ -471,6 +472,7 @@ namespace IxvaRex
                             {
                                 System.Drawing.Image img = System.Drawing.Image.FromFile(itf);
                                 bmp_bg = new Bitmap(img);
+                                img.Dispose();
                             }
                         }
                         if (bmp_bg != null)
@@ -585,6 +587,7 @@ namespace IxvaRex
                             {
                                 System.Drawing.Image img = System.Drawing.Image.FromFile(itf);
                                 bmp_bg = new Bitmap(img);
+                                img.Dispose();
                             }
                         }
                         if (bmp_bg != null)
