@@ -3,6 +3,7 @@ using QuareLor;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using Zenreza.PolyKml;
@@ -273,7 +274,7 @@ namespace IxvaRex
 
 			int index = 0;
 			int index2 = 0;
-			index = FVFRfilename.IndexOf("_", ++index);
+			index = FVFRfilename.IndexOf("img_", 0) + 3;
 			index2 = FVFRfilename.IndexOf("_", index + 1);
 			string num_col = FVFRfilename.Substring(index + 1, index2 - index - 1);
 
@@ -375,7 +376,7 @@ namespace IxvaRex
 			sec_u = sec_u + ".";
 			index = index + 2;
 			sec_u = sec_u + FSearthtile_filename.Substring(index, 2);
-			sec_up = double.Parse(sec_u);
+			sec_up = double.Parse(sec_u, CultureInfo.InvariantCulture);
 
 			index = FSearthtile_filename.IndexOf("_", index) + 1;
 			ns_low = FSearthtile_filename.Substring(index, 1);
@@ -388,7 +389,7 @@ namespace IxvaRex
 			sec_l = sec_l + ".";
 			index = index + 2;
 			sec_l = sec_l + FSearthtile_filename.Substring(index, 2);
-			sec_low = double.Parse(sec_l);
+			sec_low = double.Parse(sec_l, CultureInfo.InvariantCulture);
 
 
 			index = FSearthtile_filename.IndexOf("_", index) + 1;
@@ -402,7 +403,7 @@ namespace IxvaRex
 			sec_u_long = sec_u_long + ".";
 			index = index + 2;
 			sec_u_long = sec_u_long + FSearthtile_filename.Substring(index, 2);
-			sec_up_long = double.Parse(sec_u_long);
+			sec_up_long = double.Parse(sec_u_long, CultureInfo.InvariantCulture);
 
 			index = FSearthtile_filename.IndexOf("_", index) + 1;
 			ew_low = FSearthtile_filename.Substring(index, 1);
@@ -415,7 +416,7 @@ namespace IxvaRex
 			sec_l_long = sec_l_long + ".";
 			index = index + 2;
 			sec_l_long = sec_l_long + FSearthtile_filename.Substring(index, 2);
-			sec_low_long = double.Parse(sec_l_long);
+			sec_low_long = double.Parse(sec_l_long, CultureInfo.InvariantCulture);
 
 
 
@@ -486,7 +487,7 @@ namespace IxvaRex
 			sec_u = sec_u + ".";
 			index = index + 2;
 			sec_u = sec_u + FSearthtile_filename.Substring(index, 2);
-			sec_up = double.Parse(sec_u);
+			sec_up = double.Parse(sec_u, CultureInfo.InvariantCulture);
 
 			index = FSearthtile_filename.IndexOf("_", index) + 1;
 			ns_low = FSearthtile_filename.Substring(index, 1);
@@ -499,7 +500,7 @@ namespace IxvaRex
 			sec_l = sec_l + ".";
 			index = index + 2;
 			sec_l = sec_l + FSearthtile_filename.Substring(index, 2);
-			sec_low = double.Parse(sec_l);
+			sec_low = double.Parse(sec_l, CultureInfo.InvariantCulture);
 
 
 			index = FSearthtile_filename.IndexOf("_", index) + 1;
@@ -513,7 +514,7 @@ namespace IxvaRex
 			sec_u_long = sec_u_long + ".";
 			index = index + 2;
 			sec_u_long = sec_u_long + FSearthtile_filename.Substring(index, 2);
-			sec_up_long = double.Parse(sec_u_long);
+			sec_up_long = double.Parse(sec_u_long, CultureInfo.InvariantCulture);
 
 			index = FSearthtile_filename.IndexOf("_", index) + 1;
 			ew_low = FSearthtile_filename.Substring(index, 1);
@@ -526,7 +527,7 @@ namespace IxvaRex
 			sec_l_long = sec_l_long + ".";
 			index = index + 2;
 			sec_l_long = sec_l_long + FSearthtile_filename.Substring(index, 2);
-			sec_low_long = double.Parse(sec_l_long);
+			sec_low_long = double.Parse(sec_l_long, CultureInfo.InvariantCulture);
 
 
 
