@@ -104,7 +104,7 @@ namespace Zenreza.File
             {
                 foreach (Section section in Loaded_init_file.Sections)
                 {
-                    if (section.Name.IndexOf(Sections[i].Name, 0) != -1)
+                    if (section.Name == Sections[i].Name)
                     {
                         Sections[i].ImportParam(section);
                     }
@@ -135,7 +135,7 @@ namespace Zenreza.File
             {
                 foreach (Parametre param in Loaded_section.Parametres)
                 {
-                    if ( param.Name.IndexOf(Parametres[i].Name, 0) != -1 && param.Values[0].Length > 0)
+                    if ( param.Name == Parametres[i].Name && param.Values[0].Length > 0)
                     {
                         Parametres[i] = param;
                     }
