@@ -120,6 +120,8 @@ namespace EvviRex.Autogen
                 if (line.StartsWith("#"))
                     continue;
                 string[] toks = line.Split(new char[]{' '},StringSplitOptions.RemoveEmptyEntries);
+                if (toks.Length == 0)
+                    continue;
 
                 switch (toks[0])
                 {
