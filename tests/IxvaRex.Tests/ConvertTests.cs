@@ -180,6 +180,30 @@ namespace IxvaRex.Tests
         }
     
         [Fact]
+        public void PolyVegetLimitAloneKeepsAtMostTheGivenCount()
+        {
+            AGNTile tile = CodecTests.FullTile("012301230123012");
+            for (int i = 0; i < 4; i++)
+            {
+                tile.AddObject(tile.GetObjects<AGNPolyVegetation>()[0]);
+            }
+            AGNTile back = Convertir(tile, f =>
+            {
+                Form_limit limit = Fenetre.Champ<Form_limit>(f, "frm_limit");
+                limit.txtB_PolyVeget_limit.Text = "2";
+                limit.chkB_PolyVeget_limit.Checked = true;
+            });
+            Assert.Equal(2, back.GetObjects<AGNPolyVegetation>().Count);
+        }
+
+        [Fact]
+        public void MaskFilterKeepsThePolyBuildings()
+        {
+            AGNTile back = Convertir(CodecTests.FullTile("012301230123012"), f => Fenetre.Champ<Form_preferences>(f, "frm_pref").chkB_optimise_Masque.Checked = true);
+            Assert.Single(back.GetObjects<AGNPolyBuilding>());
+        }
+
+        [Fact]
         public void GlobalLimitKeepsAtMostThatManyObjectsInThePreview()
         {
             AGNTile tile = new AGNTile { LOD = "012301230123012", GenericBuildingTexture = "Default", RowHouseTexture = "Default" };
