@@ -331,11 +331,6 @@ namespace IxvaRex
         {
             int nb = niveau;
 
-            //pas pour la longitude (l'est et l'ouest)
-            double factor = 0.0146484375;
-            //pas pour la latitude (le nord et le sud)
-            double factor2 = 0.0109863281;
-
             List<AGN_location> list_filtre_agn_loc = new List<AGN_location>();
             AGN_location agn_loc = new AGN_location(Dalle_en_cours.Location);
             AGN_location agn_loc2 = null;
@@ -346,12 +341,12 @@ namespace IxvaRex
 
             for (int y = -nb; y < nb + 1; y++)
             {
-                coord.Decimal = agn_loc.GetCentre_latitude().Decimal + y * factor2;
+                coord.Decimal = agn_loc.GetCentre_latitude().Decimal + y * cote_Lat;
                 for (int x = -nb; x < nb + 1; x++)
                 {
                     if (x == -nb || x == nb || y == -nb || y == nb)
                     {
-                        coord2.Decimal = agn_loc.GetCentre_longitude().Decimal + x * factor;
+                        coord2.Decimal = agn_loc.GetCentre_longitude().Decimal + x * cote_Long;
                         agn_loc2 = new AGN_location(coord.Decimal, coord2.Decimal);
                         list_filtre_agn_loc.Add(agn_loc2);
                     }

@@ -255,8 +255,6 @@ namespace AGN_Location_Zenreza
         public List<AGN_location> GetListDalleNiveau(int niveau)
         {
             int n = niveau;
-            double cote_Long = 0.0146484375;
-            double cote_Lat = 0.0109863281;
 
             List<AGN_location> ListeDalle = new List<AGN_location>();
             AGN_location dalle;

@@ -860,9 +860,8 @@ namespace QuareLor
         public Boolean Contain_Point(PointF _point)
         {
             PointF middle = new PointF();
-            Random aleatoire = aleatoire_partage;
-            middle.X = 100 + aleatoire.Next(0, 10);
-            middle.Y = 100 + aleatoire.Next(0, 10);
+            middle.X = 100 + aleatoire_partage.Next(0, 10);
+            middle.Y = 100 + aleatoire_partage.Next(0, 10);
 
             int intersection = 0;
             int intersect_to_add;
@@ -903,9 +902,8 @@ namespace QuareLor
         public Boolean Contain_Geo_Point(PointF Geo_point)
         {
             PointF middle = new PointF();
-            Random aleatoire = aleatoire_partage;
-            middle.X = 100 + aleatoire.Next(0, 10);
-            middle.Y = 100 + aleatoire.Next(0, 10);
+            middle.X = 100 + aleatoire_partage.Next(0, 10);
+            middle.Y = 100 + aleatoire_partage.Next(0, 10);
 
             int intersection = 0;
 
