@@ -90,7 +90,6 @@ namespace QuareLor
             {
                 PointF a = list_point[poly];
                 PointF b;
-                if (poly == 3) { b = list_point[0]; }
                 { 
                     b = list_point[(poly + 1) % 4];
                     
@@ -117,7 +116,6 @@ namespace QuareLor
             {
                 PointF a = list_point[poly];
                 PointF b;
-                if (poly == 3) { b = list_point[0]; }
                 {
                     b = list_point[(poly + 1) % 4];
 
@@ -221,7 +219,6 @@ namespace QuareLor
             {
                 PointD a = list_point[poly];
                 PointD b;
-                if (poly == 3) { b = list_point[0]; }
                 {
                     b = list_point[(poly + 1) % 4];
 
@@ -248,7 +245,6 @@ namespace QuareLor
             {
                 PointD a = list_point[poly];
                 PointD b;
-                if (poly == 3) { b = list_point[0]; }
                 {
                     b = list_point[(poly + 1) % 4];
 
